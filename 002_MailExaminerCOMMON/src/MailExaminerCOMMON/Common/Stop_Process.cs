@@ -1,0 +1,7 @@
+namespace TORTEZA.MailExaminerCommon
+{
+    public class ClsStopProcessParams
+    {
+        public string UserName;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace GalneVan.Tools.SysCheckedListBox
+{
+    public class SysCheckedListBox : CheckedListBox
+    {
+        public SysCheckedListBox()
+            : base()
+        {
+        }
+    }
+}

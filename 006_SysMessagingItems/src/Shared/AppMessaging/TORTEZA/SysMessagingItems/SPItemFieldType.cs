@@ -1,0 +1,55 @@
+using System;
+
+namespace TORTEZA.SysMessagingItems.Sharepoint
+{
+    [Serializable]
+    public enum SPItemFieldType
+    {
+        None,
+        AllDayEvent,
+        AllowEditing,
+        Attachments,
+        Boolean,
+        Calculated,
+        CallTime,
+        CallTo,
+        Choice,
+        Computed,
+        Confidential,
+        Confirmations,
+        ContactInfo,
+        ContentTypeId,
+        Counter,
+        CrossProjectLink,
+        Currency,
+        DateTime,
+        DueDate,
+        Error,
+        Facilities,
+        File,
+        FreeBusy,
+        From,
+        GridChoice,
+        Guid,
+        Integer,
+        Lookup,
+        ModStat,
+        MultiChoice,
+        Note,
+        Number,
+        Overbook,
+        PageSeparator,
+        Recurrence,
+        SendTo,
+        Text,
+        ThreadIndex,
+        Threading,
+        Until,
+        URL,
+        User,
+        WhatsNew,
+        Whereabout,
+        WorkflowEventType,
+        WorkflowStatus
+    }
+}

@@ -1,0 +1,9 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public enum RecSubType
+    {
+        None=0,
+        Absolute,
+        Relative
+    }
+}

@@ -1,0 +1,11 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public enum RecType
+    {
+        Daily,
+        Weekly,
+        Monthly,
+        Yearly,
+        Custom
+    }
+}

@@ -1,0 +1,11 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public enum Status
+    {
+        NotStarted,
+        InProgress,
+        Completed,
+        WaitingForSomeOneElse,
+        Deferred
+    }
+}

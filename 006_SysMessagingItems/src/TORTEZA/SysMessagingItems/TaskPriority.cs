@@ -1,0 +1,7 @@
+namespace TORTEZA.SysMessagingItems
+{
+    public enum TaskPriority
+    {
+        Low=-1,Normal,High
+    }
+}

@@ -74,7 +74,7 @@ namespace TORTEZA.SysMessagingItems
                     break;
 
                     case "1":
-                        objImageItem.GPSDestLatitudeRef = GetGPSLatitudeRef(Convert.ToString(objPropVal));
+                        objImageItem.GPSLatitudeRef = GetGPSLatitudeRef(Convert.ToString(objPropVal));
                     break;
 
                     case "3":
@@ -85,7 +85,7 @@ namespace TORTEZA.SysMessagingItems
                      objImageItem.DateTime = Convert.ToString(objPropVal);
                         try
                         {
-                            Created = objImageItem.DateTime;
+                            objImageItem.Created = objImageItem.DateTime;
                         }
                         catch (Excep ex)
                         {

@@ -157,19 +157,19 @@ namespace TORTEZA.SysMessagingItems
 								((NoteID)p_objIdentityItem).strNoteID = p_arraystrUniqueId[(p_arraystrUniqueId.Length - 1)];
 								break;
 							case (int)FolderType.Tasks:
-								p_oItemType = IPMClassType.STICKYNOTE;
+								p_oItemType = IPMClassType.TASK;
 								p_objIdentityItem = new TaskID();
 								p_objIdentityItem.m_objFolderID = GetFolderObject(strfolderID);
 								((TaskID)p_objIdentityItem).strTaskID = p_arraystrUniqueId[(p_arraystrUniqueId.Length - 1)];
 								break;
 							case (int)FolderType.Contact:
-								p_oItemType = IPMClassType.STICKYNOTE;
+								p_oItemType = IPMClassType.CONTACT;
 								p_objIdentityItem = new ContactID();
 								p_objIdentityItem.m_objFolderID = GetFolderObject(strfolderID);
 								((ContactID)p_objIdentityItem).strContactID = p_arraystrUniqueId[(p_arraystrUniqueId.Length - 1)];
 								break;
 							case (int)FolderType.DistributionList:
-								p_oItemType = IPMClassType.STICKYNOTE;
+								p_oItemType = IPMClassType.DISTRIBUTIONLIST;
 								p_objIdentityItem = new DistributionListID();
 								p_objIdentityItem.m_objFolderID = GetFolderObject(strfolderID);
 								((DistributionListID)p_objIdentityItem).strDistributionListID = p_arraystrUniqueId[(p_arraystrUniqueId.Length - 1)];
@@ -177,6 +177,7 @@ namespace TORTEZA.SysMessagingItems
 							default:
 								break;
 						}
+						if (p_objIdentityItem != null) p_objIdentityItem.m_strGenericID = p_arraystrUniqueId[(p_arraystrUniqueId.Length - 1)];
 					}
 				}
 			}

@@ -151,6 +151,7 @@ namespace TORTEZA.SysMessagingItems
                     break;
 
                 case IPMClassType.APPOINTMENT:
+                case IPMClassType.MEETING:
                     strUniqueID = ((AppointmentID)this.m_objItemID).GetUniqueID() + '_' + (int)m_objItemType + '_' + m_strAttachmentID;
                     break;
 
@@ -214,6 +215,11 @@ namespace TORTEZA.SysMessagingItems
                         case (int)IPMClassType.APPOINTMENT:
                             objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.APPOINTMENT;
+                            break;
+
+                        case (int)IPMClassType.MEETING:
+                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemType = IPMClassType.MEETING;
                             break;
 
                         case (int)IPMClassType.JOURNAL:
@@ -305,37 +311,37 @@ namespace TORTEZA.SysMessagingItems
                     FolderID objFolderID = FolderID.GetFolderObject(strAttachmentID.Substring(0, strAttachmentID.LastIndexOf(fc)));
                     switch (objFolderID.m_FolderType)
                     {
-                        case FolderType.NOTE:
+                        case (int)FolderType.NOTE:
                             objAttachmentID.m_objItemID = MailID.GetMailIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.NOTE;
                             break;
 
-                        case FolderType.CONTACT:
+                        case (int)FolderType.CONTACT:
                             objAttachmentID.m_objItemID = ContactID.GetContactIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.CONTACT;
                             break;
 
-                        case FolderType.APPOINTMENT:
+                        case (int)FolderType.APPOINTMENT:
                             objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.APPOINTMENT;
                             break;
 
-                        case FolderType.JOURNAL:
+                        case (int)FolderType.JOURNAL:
                             objAttachmentID.m_objItemID = JournalID.GetJournalIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.JOURNAL;
                             break;
 
-                        case FolderType.STICKYNOTE:
+                        case (int)FolderType.STICKYNOTE:
                             objAttachmentID.m_objItemID = NoteID.GetNoteIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.STICKYNOTE;
                             break;
 
-                        case FolderType.TASK:
+                        case (int)FolderType.TASK:
                             objAttachmentID.m_objItemID = TaskID.GetTaskIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.TASK;
                             break;
 
-                        case FolderType.DISTRIBUTIONLIST:
+                        case (int)FolderType.DISTRIBUTIONLIST:
                             objAttachmentID.m_objItemID = DistributionListID.GetDistributionIDObject(strAttachmentID);
                             objAttachmentID.m_objItemType = IPMClassType.DISTRIBUTIONLIST;
                             break;

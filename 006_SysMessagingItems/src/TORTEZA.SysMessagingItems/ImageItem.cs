@@ -178,9 +178,9 @@ namespace TORTEZA.SysMessagingItems
             {
                 if (bytes != null && bytes.Length > 0)
                 {
-                    for (int iIterator = 0; iIterator < bytes.Length; ++iIterator)
+                    for (int iIterator = 0; iIterator < bytes.Length; iIterator += 8)
                     {
-                        strExposureIndex = strExposureIndex + bytes.ToString().ToString();
+                        strExposureIndex = strExposureIndex + (BitConverter.ToUInt32(bytes, iIterator) / (double)BitConverter.ToUInt32(bytes, iIterator + 4));
                     }
                 }
             }
@@ -243,8 +243,8 @@ namespace TORTEZA.SysMessagingItems
             string strShutterBytes = null;
             try
             {
-                uint unShutter = BitConverter.ToUInt32(ShutterBytes, 0);
-                uint unShutterSpeedDivisor = BitConverter.ToUInt32(ShutterBytes, 4);
+                int unShutter = BitConverter.ToInt32(ShutterBytes, 0);
+                int unShutterSpeedDivisor = BitConverter.ToInt32(ShutterBytes, 4);
 
                 strShutterBytes = (unShutter / (double)unShutterSpeedDivisor).ToString();
                 strShutterBytes = "AV = " + strShutterBytes + " APEX";
@@ -284,9 +284,9 @@ namespace TORTEZA.SysMessagingItems
             {
                 if (bytes != null && bytes.Length > 0)
                 {
-                    for (int iIterator = 0; iIterator < bytes.Length; ++iIterator)
+                    for (int iIterator = 0; iIterator < bytes.Length; iIterator += 8)
                     {
-                        strFocalPlaneX = strFocalPlaneX + iIterator;
+                        strFocalPlaneX = strFocalPlaneX + (BitConverter.ToUInt32(bytes, iIterator) / (double)BitConverter.ToUInt32(bytes, iIterator + 4));
                     }
                 }
             }
@@ -308,9 +308,9 @@ namespace TORTEZA.SysMessagingItems
             {
                 if (bytes != null && bytes.Length > 0)
                 {
-                    for (int iIterator = 0; iIterator < bytes.Length; ++iIterator)
+                    for (int iIterator = 0; iIterator < bytes.Length; iIterator += 8)
                     {
-                        strFocalPlaneY = strFocalPlaneY + iIterator;
+                        strFocalPlaneY = strFocalPlaneY + (BitConverter.ToUInt32(bytes, iIterator) / (double)BitConverter.ToUInt32(bytes, iIterator + 4));
                     }
                 }
             }
@@ -449,6 +449,7 @@ namespace TORTEZA.SysMessagingItems
         private string GetGPSTimeStamp(byte[] bytes)
         {
             string strGpsTime = null;
+            strGpsTime = (BitConverter.ToUInt32(bytes, 0) / (double)BitConverter.ToUInt32(bytes, 4)) + ":" + (BitConverter.ToUInt32(bytes, 8) / (double)BitConverter.ToUInt32(bytes, 12)) + ":" + (BitConverter.ToUInt32(bytes, 16) / (double)BitConverter.ToUInt32(bytes, 20));
             return strGpsTime;
         }
 
@@ -578,8 +579,8 @@ namespace TORTEZA.SysMessagingItems
             string strExposureBias = null;
             try
             {
-                uint unexposureBiasValue = BitConverter.ToUInt32(exposureBias, 0);
-                uint unexposureBiasValueDivisor = BitConverter.ToUInt32(exposureBias, 4);
+                int unexposureBiasValue = BitConverter.ToInt32(exposureBias, 0);
+                int unexposureBiasValueDivisor = BitConverter.ToInt32(exposureBias, 4);
                 strExposureBias = unexposureBiasValue + " / " + unexposureBiasValueDivisor;
             }
             catch (Exception expErr)
@@ -593,8 +594,8 @@ namespace TORTEZA.SysMessagingItems
             string strBrightness = null;
             try
             {
-                uint unbrightnessValue = BitConverter.ToUInt32(brightnessBytes, 0);
-                uint unbrightnessValueDivisor = BitConverter.ToUInt32(brightnessBytes, 4);
+                int unbrightnessValue = BitConverter.ToInt32(brightnessBytes, 0);
+                int unbrightnessValueDivisor = BitConverter.ToInt32(brightnessBytes, 4);
                 strBrightness = unbrightnessValue + " / " + unbrightnessValueDivisor;
             }
             catch (Exception expErr)

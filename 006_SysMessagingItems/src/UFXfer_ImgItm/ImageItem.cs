@@ -99,7 +99,7 @@ namespace TORTEZA.SysMessagingItems
                                 strComponents += ",B";
                                 break;
 
-                            case ImageItem.OTHER:
+                            case "7":
                                 strComponents += ",reserved";
                                 break;
                         }
@@ -199,7 +199,7 @@ namespace TORTEZA.SysMessagingItems
                 string strhex = ConvertDecimalToHex(FlashStatus);
                 if(!string.IsNullOrEmpty(strhex))
                 {
-                    strhex = "00" + strhex;
+                    strhex = strhex.PadLeft(4, '0');
                 }
                 #region 0000
                 switch (strhex)
@@ -293,7 +293,7 @@ namespace TORTEZA.SysMessagingItems
         /// </summary>
         /// <param name="tagId"></param>
         /// <returns> true if arg is a number otherwise </returns>
-        private bool IsNumber(PropertyTagId tagId)
+        private bool IsNumber(PropertyTag tagId)
         {
             bool blnIsNumber = false;
             string strTagID = tagId.ToString();

@@ -324,6 +324,8 @@ namespace TORTEZA.SysMessagingItems
                 this.m_Contrast = Src.m_Contrast;
                 this.m_Saturation = Src.Saturation;
                 this.m_FNumber = Src.FNumber;
+                Name = Src.Name; FolderPath = Src.FolderPath; Size = Src.Size; SizeOnDisk = Src.SizeOnDisk;
+                Created = Src.Created; Modified = Src.Modified; LastOpened = Src.LastOpened; Type = Src.Type;
 
 
                 return true;
@@ -351,9 +353,9 @@ namespace TORTEZA.SysMessagingItems
                 {
                     img = new System.Drawing.Bitmap(ImageFilePath);
 
-                    SetFileProperties(ImageFilePath);
-
                     objImageItem = GetImageMetaData(img);
+
+                    objImageItem.SetFileProperties(ImageFilePath);
                 }
             }
             catch (Exception Ex)
@@ -382,8 +384,8 @@ namespace TORTEZA.SysMessagingItems
 
                     LastOpened = objFileInfo.LastAccessTime.ToString();
                     Modified = objFileInfo.LastWriteTime.ToString();
-                    Name = ImageFilePath.Substring(ImageFilePath.LastIndexOf('\\') + 1);
-                    FolderPath = ImageFilePath.Substring(0, ImageFilePath.LastIndexOf('\\'));
+                    Name = System.IO.Path.GetFileName(ImageFilePath);
+                    FolderPath = System.IO.Path.GetDirectoryName(ImageFilePath);
                     Size = objFileInfo.Length;
                     SizeOnDisk = Size;
                 }
@@ -470,13 +472,13 @@ namespace TORTEZA.SysMessagingItems
             ImageItem objImageItem = new ImageItem();
             try
             {
-                if (Size <= 0)
+                if (objImageItem.Size <= 0)
                 {
-                    Size = GetFileSize(img);
-                    SizeOnDisk = Size;
+                    objImageItem.Size = GetFileSize(img);
+                    objImageItem.SizeOnDisk = objImageItem.Size;
                 }
 
-                Type = DocumentType.Image;
+                objImageItem.Type = DocumentType.Image;
                 foreach (System.Drawing.Imaging.PropertyItem property in img.PropertyItems)
                 {
                     try
@@ -509,6 +511,8 @@ namespace TORTEZA.SysMessagingItems
                                 {
                                     objImageItem.GPSAltitudeRef = GetGPSAltitudeRef(property.Value);
                                 }
+                                else if (property.Id == 0)
+                                    objImageItem.GPSVersion = GetGPSVersion(property.Value);
                                 break;
 
 
@@ -682,22 +686,22 @@ namespace TORTEZA.SysMessagingItems
                 case "0x1":
                     retValue = NEW_SUBFILE_TYPE_REDUCED_RES;
                     break;
-                case "0x02":
+                case "0x2":
                     retValue = NEW_SUBFILE_TYPE_SINGLE_PAGE_MULTIPAGE;
                     break;
-                case "0x03":
+                case "0x3":
                     retValue = NEW_SUBFILE_TYPE_SINGLE_PAGE_MULTI_PAGE_REDUCED_RES;
                     break;
-                case "0x04":
+                case "0x4":
                     retValue = NEW_SUBFILE_TYPE_TRANSPARANCY_MASK;
                     break;
-                case "0x05":
+                case "0x5":
                     retValue = NEW_SUBFILE_TYPE_TRANSPARANCY_MASK_REDUCED_RES;
                     break;
-                case "0x06":
+                case "0x6":
                     retValue = NEW_SUBFILE_TYPE_TRANSPARANCY_MASK_MULTI_PAGE;
                     break;
-                case "0x07":
+                case "0x7":
                     retValue = NEW_SUBFILE_TYPE_TRANSPARANCY_MASK_REDUCED_RES_MULTI_PAGE;
                     break;
                 case "0x10001":

@@ -10,7 +10,16 @@ namespace MailExaminer
     {
         private const string Usage = @"usage: MailExaminer <command> [arguments]
   image <file>                          the metadata ImageItem.GetImageItem reads from a picture
-  id <unique-id>                        the parts of a mailbox, folder, item or attachment ID";
+  id <unique-id>                        the parts of a mailbox, folder, item or attachment ID
+  licence <operation> [args]            licence management through LicUtil (`licence` alone lists the operations)
+  alert <caption> <message> [choice icon] [--link <text> <value>] [--company <name>]   SysUtil.ShowAlert; prints the DialogResult
+  long-alert|flat-alert <company> <product> <message> <choice> <icon>   ShowLongAlert / ShowLongAlertFlat
+  about <product> <version> <website> [<company>|<year>]   SysUtil.ShowAboutUs
+  prerequisites <check,...> [once|always] [32bit]   SysUtil.CheckPrerequisite(32BitProcess); prints the rows
+  message-alert <brand> <choice> <caption> <text> <type>   SysMessageAlert.ShowDialog
+  batch-browse                          the SysBatchBrowse control in a window; prints the chosen paths
+  full-version                          SysUtil.IsFullVersion
+  kill <process name prefix>            SysUtil.FindAndKillProcess";
 
         [STAThread]
         private static int Main(string[] p_args)
@@ -25,6 +34,16 @@ namespace MailExaminer
             {
                 case "image": return ItemCommands.Image(args);
                 case "id": return ItemCommands.Id(args);
+                case "licence": return LicenceCommands.Licence(args);
+                case "alert": return DialogCommands.Alert(args);
+                case "long-alert": return DialogCommands.LongAlert(args);
+                case "flat-alert": return DialogCommands.FlatAlert(args);
+                case "about": return DialogCommands.About(args);
+                case "prerequisites": return DialogCommands.Prerequisites(args);
+                case "message-alert": return DialogCommands.MessageAlert(args);
+                case "batch-browse": return DialogCommands.BatchBrowse(args);
+                case "full-version": return DialogCommands.FullVersion(args);
+                case "kill": return DialogCommands.Kill(args);
                 default:
                     Console.WriteLine(Usage);
                     return 1;

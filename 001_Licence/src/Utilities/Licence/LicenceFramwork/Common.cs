@@ -13,11 +13,11 @@ namespace LicenceFramwork
 {
     internal class Common
     {
-        internal static string Directorypath = Assembly.GetExecutingAssembly().Location.Substring(0, Assembly.GetExecutingAssembly().Location.LastIndexOf("\\"));
+        internal static string Directorypath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         public static string AppName = "Cloud Licence Manager";
         public static CloudLicenceParam m_CloudLicenceParam = new CloudLicenceParam();
         public static CloudLicenceServiceClient.CloudLicenceServiceClient m_objCloudLicenceServiceClient = null;
-        public static string strxmlpath = Directorypath + "\\XML\\CustomerID.xml";
+        public static string strxmlpath = System.IO.Path.Combine(Directorypath, "XML", "CustomerID.xml");
         public static log4net.ILog m_objLogFile = log4net.LogManager.GetLogger("");
         public static string CleintID = null;
 

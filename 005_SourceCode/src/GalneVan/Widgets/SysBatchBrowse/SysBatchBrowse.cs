@@ -90,6 +90,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
             {
 
                 this.blIsFilePathColumnVisible = value;
+                this.ColumnHeader_FilePath.Visible = value;
             }
         }
         #endregion

@@ -366,7 +366,7 @@ namespace GalneVan.Tools
         /// </summary>
         public static void CheckPrerequisite(Requisite objRequisite, Boolean CheckOnce)
         {
-            string fileName = Application.StartupPath + "\\Prerequisite.txt";
+            string fileName = Path.Combine(Application.StartupPath, "Prerequisite.txt");
             try
             {
                 if (CheckOnce)
@@ -470,12 +470,12 @@ namespace GalneVan.Tools
         #region Check for Release Version
         public static bool IsFullVersion()
         {
-            string strFileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Release.Txt";
+            string strFileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Release.Txt");
             if (File.Exists(strFileName))
             {
                 string strReadAllText = File.ReadAllText(strFileName);
                 string x = SysUtil.ActivateProductClass.GetMD5Hash(strReadAllText);
-                string strKey = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + x + ".Txt";
+                string strKey = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), x + ".Txt");
 
                 if (File.Exists(strKey))
                 {

@@ -486,19 +486,19 @@ namespace GalneVan.Tools.SysAlertMessage
         /// <summary>
         /// sysPanel_Title variable.
         /// </summary>
-        internal SysPanel sysPanel_Title;
+        internal GalneVan.Tools.SysPanel.SysPanel sysPanel_Title;
         /// <summary>
         /// sysPanel_Bottom variable.
         /// </summary>
-        internal SysPanel sysPanel_Bottom;
+        internal GalneVan.Tools.SysPanel.SysPanel sysPanel_Bottom;
         /// <summary>
         /// sysLabel_Caption variable.
         /// </summary>
-        private SysLabel sysLabel_Caption;
+        private GalneVan.Tools.SysLabel.SysLabel sysLabel_Caption;
         /// <summary>
         /// sysButton_No variable.
         /// </summary>
-        private SysButton sysButton_No;
+        private GalneVan.Tools.SysButton.SysButton sysButton_No;
         /// <summary>
         /// pictureBox1 variable.
         /// </summary>
@@ -506,12 +506,12 @@ namespace GalneVan.Tools.SysAlertMessage
         /// <summary>
         /// sysButtonYes variable.
         /// </summary>
-        private SysButton sysButtonYes;
-        private SysPanel sysPanelPictureBox;
-        private SysPictureBox sysInfoPicture;
-        private SysPanel sysPanelMessage;
-        private SysLabel sysLabelMessage;
-        private SysButton sysButtonOK;
+        private GalneVan.Tools.SysButton.SysButton sysButtonYes;
+        private GalneVan.Tools.SysPanel.SysPanel sysPanelPictureBox;
+        private GalneVan.Tools.SysPictureBox.SysPictureBox sysInfoPicture;
+        private GalneVan.Tools.SysPanel.SysPanel sysPanelMessage;
+        private GalneVan.Tools.SysLabel.SysLabel sysLabelMessage;
+        private GalneVan.Tools.SysButton.SysButton sysButtonOK;
         private LinkLabel lnklblPath;
         private Panel panel1;
         #endregion Private Variables

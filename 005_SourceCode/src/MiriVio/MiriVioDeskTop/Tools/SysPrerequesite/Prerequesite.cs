@@ -273,7 +273,7 @@ namespace GalneVan.Tools.SysPrerequesite
             m_IsInternetConnection = false;
             try
             {
-                System.Net.WebRequest webRequest = System.Net.WebRequest.Create(@"http://mail.google.com");
+                System.Net.WebRequest webRequest = System.Net.WebRequest.Create("http://" + (System.Configuration.ConfigurationManager.AppSettings["connectivityCheckHost"] ?? "mail.google.com"));
                 System.Net.WebResponse webResponse = webRequest.GetResponse();
                 m_IsInternetConnection = true;
 
@@ -411,7 +411,7 @@ namespace GalneVan.Tools.SysPrerequesite
             m_isAccessToGoogleApps = false;
             try
             {
-                System.Net.WebRequest webRequest = System.Net.WebRequest.Create(@"http://mail.google.com");
+                System.Net.WebRequest webRequest = System.Net.WebRequest.Create("http://" + (System.Configuration.ConfigurationManager.AppSettings["connectivityCheckHost"] ?? "mail.google.com"));
                 System.Net.WebResponse webResponse = webRequest.GetResponse();
                 m_isAccessToGoogleApps = true;
 
@@ -881,7 +881,7 @@ namespace GalneVan.Tools.SysPrerequesite
             catch (Exception ex)
             {
                 LogObj.LogError(CLASS_NAME, "isFramework35", ex.Message);
-                m_isFrameWork35 = true;
+                m_isFrameWork35 = false;
             }
 
 
@@ -914,11 +914,13 @@ namespace GalneVan.Tools.SysPrerequesite
                     m_isNovellInstalled = false;
 
                 }
+                else
+                    m_isNovellInstalled = true;
             }
             catch (Exception ex)
             {
                 LogObj.LogError(CLASS_NAME, "isNovellInstalled", ex.Message);
-                throw;
+                m_isNovellInstalled = false;
             }
 
             return version;
@@ -988,7 +990,7 @@ namespace GalneVan.Tools.SysPrerequesite
             string filePath;
             lock (this)
             {
-                filePath = Application.StartupPath + @"\test.txt";
+                filePath = Path.Combine(Application.StartupPath, "test.txt");
                 try
                 {
                     createFileStream = File.Create(filePath);
@@ -1136,7 +1138,7 @@ namespace GalneVan.Tools.SysPrerequesite
             try
             {
                 //check redemption in the helper process
-                string executablePath = Application.StartupPath+@"\SysCheckPrerequisite.exe";
+                string executablePath = Path.Combine(Application.StartupPath, "SysCheckPrerequisite.exe");
                 using (Process proc = new Process())
                 {
                     proc.StartInfo.CreateNoWindow = true;

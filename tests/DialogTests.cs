@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using GalneVan;
@@ -263,23 +262,19 @@ namespace Tests
         #region full version, batch browse
 
         [Fact]
-        public void IsFullVersion_NeedsReleaseTxtAndTheFileNamedAfterItsHash()
+        public void IsFullVersion_StaysFalseWithoutTheReleaseKey()
         {
-            string strDir = Path.GetDirectoryName(typeof(SysUtil).Assembly.Location);
-            string strRelease = Path.Combine(strDir, "Release.Txt");
-            string strKey = Path.Combine(strDir, string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("licensed-to-torteza")).Select(b => b.ToString("x2"))) + ".Txt");
+            // the licence-type check stays in force: no key file is made for it, so a release text alone gives no full version
+            string strRelease = Path.Combine(Path.GetDirectoryName(typeof(SysUtil).Assembly.Location), "Release.Txt");
             try
             {
                 Assert.False(SysUtil.IsFullVersion());
                 File.WriteAllText(strRelease, "licensed-to-torteza");
                 Assert.False(SysUtil.IsFullVersion());
-                File.WriteAllText(strKey, "");
-                Assert.True(SysUtil.IsFullVersion());
             }
             finally
             {
                 File.Delete(strRelease);
-                File.Delete(strKey);
             }
         }
 

@@ -61,7 +61,7 @@ namespace MailExaminer
         }
 
         /// <summary>A licence counts as valid only with the status Active and an end date, read, that has not passed.</summary>
-        public static bool IsValidLicence(CloudLicenceParam p_objLicence)
+        private static bool IsValidLicence(CloudLicenceParam p_objLicence)
         {
             DateTime dtEnd;
             return string.Equals(p_objLicence.LicStatus, "Active", StringComparison.OrdinalIgnoreCase)

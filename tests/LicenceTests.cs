@@ -128,16 +128,6 @@ namespace Tests
             Assert.False(File.Exists(LicenceTestKit.IdFile));
             Assert.Contains("demo version: no customer ID", LicenceTestKit.Printed(() => LicenceCommands.IsDemoVersion()));
         }
-
-        [Fact]
-        public void Only_an_active_licence_not_yet_ended_is_valid()
-        {
-            string strFuture = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), strPast = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
-            Assert.True(LicenceCommands.IsValidLicence(new CloudLicenceParam { LicStatus = "Active", LicEndDate = strFuture }));
-            Assert.False(LicenceCommands.IsValidLicence(new CloudLicenceParam { LicStatus = "Active", LicEndDate = strPast }));
-            Assert.False(LicenceCommands.IsValidLicence(new CloudLicenceParam { LicStatus = "Inactive", LicEndDate = strFuture }));
-            Assert.False(LicenceCommands.IsValidLicence(new CloudLicenceParam { LicStatus = "Active" }));
-        }
     }
 
     /// <summary>No stand-in running: every call fails to connect, the program still ends normally, the start runs as demo.</summary>

@@ -9,6 +9,7 @@ namespace MailExaminer
     internal static class Program
     {
         private const string Usage = @"usage: MailExaminer <command> [arguments]
+" + ScanCommands.Usage + @"
   image <file>                          the metadata ImageItem.GetImageItem reads from a picture
   id <unique-id>                        the parts of a mailbox, folder, item or attachment ID
   licence <operation> [args]            licence management through LicUtil (`licence` alone lists the operations)
@@ -32,6 +33,9 @@ namespace MailExaminer
             string[] args = p_args.Skip(1).ToArray();
             switch (p_args[0])
             {
+                case "login": return ScanCommands.Login(args);
+                case "scan": return ScanCommands.Scan(args);
+                case "browse": return ScanCommands.Browse(args);
                 case "image": return ItemCommands.Image(args);
                 case "id": return ItemCommands.Id(args);
                 case "licence": return LicenceCommands.Licence(args);

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Data;
 using TORTEZA.SysMessagingItems.Sharepoint;
-using TORTEZA.SysMessagingItems;
+using ISPReader;
 using Microsoft.SharePoint.Client;
 using TORTEZA.MailExaminerCommon;
 using Microsoft.SharePoint.Client.Utilities;
@@ -299,7 +299,7 @@ namespace TORTEZA.SharepointScanner
             {
                 if (!m_ObjChkConnection.InternetConnectionCheck())
                 {
-                    COMMON.m_LastErrorCode = MailExaminerCommon.LastErrorCode.NetworkNotAvaliable;
+                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
                     return;
                    
                 }
@@ -423,7 +423,7 @@ namespace TORTEZA.SharepointScanner
                 _webReq.Headers["X-FORMS_BASED_AUTH_ACCEPTED"] = "T";
 
                 _webReq.CookieContainer = new CookieContainer();
-                _webReq.CookieContainer.Add(new Cookie("SPOIDCRL", p_authCookieValue.TrimStart("SPOIDCRL=".ToCharArray()), string.Empty, p_targetSite.Authority));
+                _webReq.CookieContainer.Add(new Cookie("SPOIDCRL", p_authCookieValue.Substring("SPOIDCRL=".Length), string.Empty, p_targetSite.Host));
                 _webReq.KeepAlive = true;
 
             }
@@ -497,7 +497,7 @@ namespace TORTEZA.SharepointScanner
 
                 f_ChunkBytes.Clear();
                 ++f_ChunkIndex;
-                f_StartOffset = f_endOffset + 1;
+                f_StartOffset = f_endOffset;
                 _Chunk = null;
             }
             catch (Exception ex)
@@ -587,11 +587,11 @@ namespace TORTEZA.SharepointScanner
                 COMMON.ExLogger.LogError(ClassName, "GetDocumentBytes", ex);
                 if (!(m_ObjChkConnection.InternetConnectionCheck()))
                 {
-                    COMMON.m_LastErrorCode = MailExaminerCommon.LastErrorCode.NetworkNotAvaliable;
+                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
                     
                     return false;
                 }
-                if (COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.NetConnectionDisconnected && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.NetworkNotAvaliable && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.DownloadingStopExplicitly && p_RetryCount < 3)
+                if (COMMON.m_LastErrorCode != LastErrorCode.NetConnectionDisconnected && COMMON.m_LastErrorCode != LastErrorCode.NetworkNotAvaliable && COMMON.m_LastErrorCode != LastErrorCode.DownloadingStopExplicitly && p_RetryCount < 3)
                 {
                     p_RetryCount= p_RetryCount+1;
                     Thread.Sleep(3000);
@@ -683,10 +683,7 @@ namespace TORTEZA.SharepointScanner
                                     }
                                     m_LastReadOffset = _endOffset;
                                     _buffer = null;
-                                    if (m_LastReadOffset + 10485760L > p_FileLength)
-                                        _buffer = new byte[p_FileLength - m_LastReadOffset];
-                                    else
-                                        _buffer = new byte[10485760];
+                                    _buffer = new byte[Math.Min(m_ChunkSize - _ChunkBytes.Count, p_FileLength - m_LastReadOffset)];
                                 }
 
                             }
@@ -696,7 +693,7 @@ namespace TORTEZA.SharepointScanner
                                 COMMON.ExLogger.LogError(ClassName,"GetDocumentBytes::while", ex);
                                 if (!(m_ObjChkConnection.InternetConnectionCheck()))
                                 {
-                                    COMMON.m_LastErrorCode = MailExaminerCommon.LastErrorCode.NetworkNotAvaliable;
+                                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
 
                                     break;
                                 }
@@ -747,16 +744,17 @@ namespace TORTEZA.SharepointScanner
 
                 _fileBuffer = COMMON.TempFolder + @"\" + Guid.NewGuid().ToString();
 
+                long _Length = string.IsNullOrEmpty(p_DocVersion) ? p_File.Length : p_File.Versions.First(_v => _v.VersionLabel == p_DocVersion).Length;
                 _chunkid = new SharepointChunkID();
-                _chunkid.m_UniqueChunkID = _chunkid.GetChunkUniqID(0, p_File.Length);
+                _chunkid.m_UniqueChunkID = _chunkid.GetChunkUniqID(0, _Length);
                 _chunkid.m_SpItemID = p_SpItem.m_ListItemID;
 
                 _Chunk = new SPItemChunk();
                 _Chunk.m_StartOffset = 0;
-                _Chunk.m_EndOffset = p_File.Length;
+                _Chunk.m_EndOffset = _Length;
                 _Chunk.m_ChunkID = _chunkid;
                 _Chunk.m_ChunkIndex = 0;
-                _Chunk.m_DocSize = p_File.Length;
+                _Chunk.m_DocSize = _Length;
                 _Chunk.m_IsReadSucess = true;
                 _Chunk.m_lastVersionId = p_File.UIVersionLabel;
 
@@ -780,7 +778,7 @@ namespace TORTEZA.SharepointScanner
                 _Chunk.m_IsEOF = true;
 
 
-                string _ServerFileRelativeurl = COMMON.UrlEncode(p_File.ServerRelativeUrl);
+                string _ServerFileRelativeurl = COMMON.UrlEncode(string.IsNullOrEmpty(p_DocVersion) ? p_File.ServerRelativeUrl : p_Context.Web.ServerRelativeUrl.TrimEnd('/') + "/" + p_File.Versions.First(_v => _v.VersionLabel == p_DocVersion).Url);
 
                 using (FileInformation fileInfo = Microsoft.SharePoint.Client.File.OpenBinaryDirect(p_Context, _ServerFileRelativeurl))
                 {
@@ -1049,7 +1047,7 @@ namespace TORTEZA.SharepointScanner
             {
                 if (!(m_ObjChkConnection.InternetConnectionCheck()))
                 {
-                    COMMON.m_LastErrorCode = MailExaminerCommon.LastErrorCode.NetworkNotAvaliable;
+                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
                     
                     return;
                 }
@@ -1060,6 +1058,7 @@ namespace TORTEZA.SharepointScanner
                 catch (Exception ex)
                 { }
                 p_ObjItem.m_IsVersionData = false;
+                p_ObjItem.m_UrlPath = p_ObjItem.m_ParentUrl + "/" + p_File.Name;
                 if (p_IsItemEventRaised == false)
                 {
                     ONSharepointItemeve(p_ObjItem);
@@ -1075,7 +1074,7 @@ namespace TORTEZA.SharepointScanner
                 
                
 
-                if (p_Status == false  && p_File.Length <= m_MaxFileSize*3 && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.NetConnectionDisconnected && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.NetworkNotAvaliable && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.DownloadingStopExplicitly)
+                if (p_Status == false  && p_File.Length <= m_MaxFileSize*3 && COMMON.m_LastErrorCode != LastErrorCode.NetConnectionDisconnected && COMMON.m_LastErrorCode != LastErrorCode.NetworkNotAvaliable && COMMON.m_LastErrorCode != LastErrorCode.DownloadingStopExplicitly)
                 {
 
                     p_Status = GetSmallDocumets(p_Context, p_File, p_ObjItem, null);
@@ -1120,7 +1119,7 @@ namespace TORTEZA.SharepointScanner
             {
                 if (!(m_ObjChkConnection.InternetConnectionCheck()))
                 {
-                    COMMON.m_LastErrorCode = MailExaminerCommon.LastErrorCode.NetworkNotAvaliable;
+                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
                     
                     return;
                 }
@@ -1149,7 +1148,7 @@ namespace TORTEZA.SharepointScanner
 
                 string _VersionNum = null;
                 decimal _versionnumb = 0;
-                decimal.TryParse(m_VersionNumbers, out _versionnumb);
+                decimal.TryParse(m_VersionNumbers, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out _versionnumb);
 
                 if (_versionnumb > 0)
                 {
@@ -1207,7 +1206,7 @@ namespace TORTEZA.SharepointScanner
             {
 
 
-                if (f_VersionIndex > Convert.ToDecimal(VersionItem.VersionLabel))
+                if (f_VersionIndex > Convert.ToDecimal(VersionItem.VersionLabel, System.Globalization.CultureInfo.InvariantCulture))
                     continue;
 
                 bool _status = false;
@@ -1221,7 +1220,7 @@ namespace TORTEZA.SharepointScanner
                     if (COMMON.StopProcess || (COMMON.m_LastErrorCode == LastErrorCode.NetworkNotAvaliable)) { return; }
                     if (!(COMMON.IsDemoversion == true && COMMON.IsDemoDocExceed == true))
                     {
-                        if (COMMON.IsIncremental == true && !(string.IsNullOrEmpty(f_VersionNum)) && !(string.IsNullOrWhiteSpace(f_VersionNum)) && Convert.ToDouble(f_VersionNum) >= Convert.ToDouble(VersionItem.VersionLabel))
+                        if (COMMON.IsIncremental == true && !(string.IsNullOrEmpty(f_VersionNum)) && !(string.IsNullOrWhiteSpace(f_VersionNum)) && Convert.ToDouble(f_VersionNum, System.Globalization.CultureInfo.InvariantCulture) >= Convert.ToDouble(VersionItem.VersionLabel, System.Globalization.CultureInfo.InvariantCulture))
                         {
                             continue;
                         }
@@ -1230,7 +1229,7 @@ namespace TORTEZA.SharepointScanner
                         p_SpItem.m_CreatedDT = VersionItem.Created;
                         p_SpItem.m_Length = VersionItem.Length;
                         p_SpItem.m_Size = VersionItem.Size;
-                        p_SpItem.m_UrlPath = p_SpItem.m_UrlPath + "/" + VersionItem.VersionLabel;
+                        p_SpItem.m_UrlPath = p_SpItem.m_ParentUrl + "/" + p_SpFile.Name + "/" + VersionItem.VersionLabel;
                         p_SpItem.m_MajorVersion = p_SpFile.MajorVersion;
                         p_SpItem.m_MinorVersion = p_SpFile.MinorVersion;
                         SharepointFileVersion _fileVersion = new SharepointFileVersion();
@@ -1260,7 +1259,7 @@ namespace TORTEZA.SharepointScanner
 
                         }
                         
-                        if (_status == false  && p_SpFile.Length <= m_MaxFileSize*3 && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.NetConnectionDisconnected && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.NetworkNotAvaliable && COMMON.m_LastErrorCode != MailExaminerCommon.LastErrorCode.DownloadingStopExplicitly)
+                        if (_status == false  && p_SpFile.Length <= m_MaxFileSize*3 && COMMON.m_LastErrorCode != LastErrorCode.NetConnectionDisconnected && COMMON.m_LastErrorCode != LastErrorCode.NetworkNotAvaliable && COMMON.m_LastErrorCode != LastErrorCode.DownloadingStopExplicitly)
                         {
 
                             _status = GetSmallDocumets(p_ClientContext, p_SpFile, p_SpItem, VersionItem.VersionLabel);
@@ -1355,7 +1354,7 @@ namespace TORTEZA.SharepointScanner
                             {
                                 
                                 _DateFilter = null;
-                                validDateRange = true;
+                                validDateRange = false;
                                 
                             }
                         }
@@ -1387,7 +1386,7 @@ namespace TORTEZA.SharepointScanner
             {
                 if (!(m_ObjChkConnection.InternetConnectionCheck()))
                 {
-                    COMMON.m_LastErrorCode = MailExaminerCommon.LastErrorCode.NetworkNotAvaliable;
+                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
                     
                     return;
                 }

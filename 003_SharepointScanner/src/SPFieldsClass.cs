@@ -1,3 +1,4 @@
+using ISPReader;
 using TORTEZA.MailExaminerCommon;
 using TORTEZA.SysMessagingItems.Sharepoint;
 using Microsoft.SharePoint.Client;
@@ -13,7 +14,7 @@ using System.Threading.Tasks;
 
 namespace TORTEZA.SharepointScanner
 {
-    class SPFieldsClass
+    partial class SPFieldsClass
     {
         string ClassName;
         internal CheckConnection m_ObjChkConnection;

@@ -37,6 +37,7 @@ namespace TORTEZA.SharepointScanner
         internal static string SipRegx = @"sip\s*=\s*'(.*?)'";
         internal static string UrlRegx = @"^http(s)?";
         private static readonly string reservedCharacters = System.Configuration.ConfigurationManager.AppSettings["reservedCharactersList"];
+        internal static readonly string ConnectivityCheckHost = System.Configuration.ConfigurationManager.AppSettings["connectivityCheckHost"] ?? "www.google.com";
         internal static string TempFolder = AppDomain.CurrentDomain.BaseDirectory + "Temp";
         internal static string JsonFolder = AppDomain.CurrentDomain.BaseDirectory + "JSON";
 
@@ -86,7 +87,7 @@ namespace TORTEZA.SharepointScanner
         {
             try
             {
-                System.Net.Dns.GetHostEntry("www.google.com");
+                System.Net.Dns.GetHostEntry(COMMON.ConnectivityCheckHost);
                 if (COMMON.m_LastErrorCode == ISPReader.LastErrorCode.NetworkNotAvaliable || COMMON.m_LastErrorCode == ISPReader.LastErrorCode.NetConnectionDisconnected)
                     COMMON.m_LastErrorCode = ISPReader.LastErrorCode.Other;
 
@@ -117,7 +118,7 @@ namespace TORTEZA.SharepointScanner
                 {
                     try
                     {
-                        System.Net.Dns.GetHostEntry("www.google.com");
+                        System.Net.Dns.GetHostEntry(COMMON.ConnectivityCheckHost);
                         isInternetAvailable = true;
                         break;
                     }
@@ -261,7 +262,7 @@ namespace TORTEZA.SharepointScanner
                 }
 
 
-                string tmpPath = null;
+                string tmpPath = Path.Combine(Directory.CreateDirectory(COMMON.TempFolder).FullName, Guid.NewGuid().ToString());
                 f_SpAttachment = new TORTEZA.SysMessagingItems.Sharepoint.SPItemAttachment();
                 f_SpAttachment.m_AttchmentURL = p_attachment.ServerRelativeUrl;
                 f_SpAttachment.m_FileName = p_attachment.FileName;

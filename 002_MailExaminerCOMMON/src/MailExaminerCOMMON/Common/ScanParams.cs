@@ -9,6 +9,11 @@ namespace TORTEZA.MailExaminerCommon
     public class ScanParams
     {
         public ItemDownloadlimit demolimit;
+        /// <summary>How the reader scans and where it keeps what it reads (a SharePoint scan copies them into its COMMON).</summary>
+        public ScanType ScanType;
+        public Mode ScanMode;
+        /// <summary>Which date FromFilterDate/ToFilterDate apply to: an ISPReader.FilterDateType value (0 = none).</summary>
+        public int DateFilterType;
 
         public ScanParams()
         {

@@ -1,3 +1,4 @@
+using ISPReader;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -6,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace TORTEZA.SharepointScanner
 {
-    public class SPPermissions
+    public partial class SPPermissions
     {
         private string ClassName;
         private List<string> m_PermissionKindValues;

@@ -143,6 +143,7 @@ namespace TORTEZA.SharepointScanner
             {
                 COMMON.ExLogger.LogError(ClassName, "Getclientcontext", eX);
                 l_mClientContext = null;
+                if (eX is IdcrlException) { COMMON.m_LastErrorCode = LastErrorCode.LoginFailed; return null; }
                 if (!m_ObjChkConnection.InternetConnectionCheck())
                 {
                     COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
@@ -825,8 +826,7 @@ namespace TORTEZA.SharepointScanner
                     {
                         p_timezoneBias = p_Web.RegionalSettings.TimeZone.Information.Bias;
                         l_timezoneBias = p_Web.RegionalSettings.TimeZone.Description;
-                        if (l_timezoneBias.Substring(1, l_timezoneBias.IndexOf(')') - 1).Contains("-"))
-                            p_timezoneBias *= -1;
+                        p_timezoneBias *= -1;
                     }
                 }
             }
@@ -880,6 +880,7 @@ namespace TORTEZA.SharepointScanner
                 }
                 int l_retry = 0;
                 l_mClientContext = Getclientcontext(p_Url, ref l_retry);
+                if (l_mClientContext == null && COMMON.m_LastErrorCode != LastErrorCode.LoginFailed && COMMON.m_LastErrorCode != LastErrorCode.NetworkNotAvaliable) { COMMON.m_LastErrorCode = LastErrorCode.SharepointConnectionError; }
                 m_SiteContext = l_mClientContext;
 
                 l_mWeb = l_mClientContext.Web;
@@ -929,7 +930,7 @@ namespace TORTEZA.SharepointScanner
             finally
             {
                 if (COMMON.m_LastErrorCode != LastErrorCode.DownloadingStopExplicitly &&
-                    COMMON.m_LastErrorCode != LastErrorCode.LoginFailed
+                    COMMON.m_LastErrorCode != LastErrorCode.LoginFailed && COMMON.m_LastErrorCode != LastErrorCode.SharepointConnectionError
                     && COMMON.m_LastErrorCode != LastErrorCode.NetConnectionDisconnected
                     && COMMON.m_LastErrorCode != LastErrorCode.NetworkNotAvaliable)
                 {

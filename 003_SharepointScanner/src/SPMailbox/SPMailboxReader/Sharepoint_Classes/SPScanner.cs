@@ -187,6 +187,7 @@ namespace TORTEZA.SharepointScanner
                 m_IsComplted = false;
 
                 COMMON.m_LastErrorCode = m_LastErrorCode = LastErrorCode.NoError;
+                COMMON.StopProcess = false;
 
                 SPWebSite l_objsite = new SPWebSite(m_UserId, m_PassWord);
 

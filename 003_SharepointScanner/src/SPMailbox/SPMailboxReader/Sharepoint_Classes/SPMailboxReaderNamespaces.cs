@@ -1,0 +1,8 @@
+// The namespaces SPScanner.cs imports; nothing of them is used.
+namespace TORTEZA.SPMailboxReader.Common
+{
+}
+
+namespace TORTEZA.SPMailboxReader.SPConstants
+{
+}

@@ -10,6 +10,8 @@ namespace MailExaminer
     {
         private const string Usage = @"usage: MailExaminer <command> [arguments]
 " + ScanCommands.Usage + @"
+  migrate <source site> <user> <password> <destination site> <user> <password> [options]   the scanner joined to SPWriter (`migrate` alone lists the options)
+  users <site> <user> <password>        the site's groups and users (ISharepointWriter.GetSiteUserList)
   image <file>                          the metadata ImageItem.GetImageItem reads from a picture
   id <unique-id>                        the parts of a mailbox, folder, item or attachment ID
   licence <operation> [args]            licence management through LicUtil (`licence` alone lists the operations)
@@ -36,6 +38,8 @@ namespace MailExaminer
                 case "login": return ScanCommands.Login(args);
                 case "scan": return ScanCommands.Scan(args);
                 case "browse": return ScanCommands.Browse(args);
+                case "migrate": return MigrateCommands.Migrate(args);
+                case "users": return MigrateCommands.Users(args);
                 case "image": return ItemCommands.Image(args);
                 case "id": return ItemCommands.Id(args);
                 case "licence": return LicenceCommands.Licence(args);

@@ -21,7 +21,7 @@ namespace SPWriter
         internal ListItem uploadonlyVersion(ClientContext p_WriterContext, List p_Splist, SharePointItem p_SpItem, List p_DeafaultDocList, ConcurrentDictionary<string, string> p_ListFields, ref Boolean Sucess, ListItem p_destItem)
         {
             ListItem ItemToCreate = null;
-            SysWriterCommon.SpMediaUpload obj_MediaUpload = null;
+            SpMediaUpload obj_MediaUpload = null;
 
             try
             {
@@ -34,14 +34,14 @@ namespace SPWriter
                     }
                 }
                 catch (Exception ex) { }
-                obj_MediaUpload = new SysWriterCommon.SpMediaUpload();
+                obj_MediaUpload = new SpMediaUpload();
                 ItemToCreate = p_destItem;
                 foreach(var pair in p_SpItem.m_FieldValues)
                 {
                     try
                     {
                         string Value=null;
-                        if (global::Utility.CommonClass.IsStopProcess)
+                        if (CommonClass.IsStopProcess)
                             break;
                         if (pair.Value != null)
                         {
@@ -112,9 +112,9 @@ namespace SPWriter
                             }
                         }
                     }
-                    catch (Exception ex) { global::Utility.CommonClass.ExLogger.LogError(ClassName, "UploadListItem::foreach ", ex); }
+                    catch (Exception ex) { CommonClass.ExLogger.LogError(ClassName, "UploadListItem::foreach ", ex); }
                 }
-                if (global::Utility.CommonClass.IsStopProcess)
+                if (CommonClass.IsStopProcess)
                     return null;
                 ItemToCreate.Update();
                 p_WriterContext.Load(ItemToCreate, li => li.Id, li => li.Versions);
@@ -123,7 +123,7 @@ namespace SPWriter
             }
             catch (Exception ex)
             {
-                global::Utility.CommonClass.ExLogger.LogError(ClassName, "UploadListItem", ex);
+                CommonClass.ExLogger.LogError(ClassName, "UploadListItem", ex);
             }
             finally
             {
@@ -137,7 +137,7 @@ namespace SPWriter
         internal ListItem UploadListItem(ClientContext p_WriterContext, List p_Splist, SharePointItem p_SpItem, List p_DeafaultDocList, ConcurrentDictionary<string, string> p_ListFields, ref Boolean Sucess)
         {
             ListItem ItemToCreate = null;
-            SysWriterCommon.SpMediaUpload obj_MediaUpload = null;
+            SpMediaUpload obj_MediaUpload = null;
             ListItemCreationInformation aListItemCreationInformation = null;
         
             try
@@ -151,7 +151,7 @@ namespace SPWriter
                     }
                 }
                 catch (Exception ex) { }
-                obj_MediaUpload = new SysWriterCommon.SpMediaUpload();
+                obj_MediaUpload = new SpMediaUpload();
                 aListItemCreationInformation = new ListItemCreationInformation();
                 ItemToCreate = p_Splist.AddItem(aListItemCreationInformation);
                 foreach (var pair in p_SpItem.m_FieldValues)
@@ -159,7 +159,7 @@ namespace SPWriter
                     try
                     {
                         string Value = null;
-                        if (global::Utility.CommonClass.IsStopProcess)
+                        if (CommonClass.IsStopProcess)
                             break;
                         if (pair.Value != null)
                         {
@@ -233,9 +233,9 @@ namespace SPWriter
                             }
                         }
                     }
-                    catch (Exception ex) { global::Utility.CommonClass.ExLogger.LogError(ClassName, "UploadListItem::foreach ", ex); }
+                    catch (Exception ex) { CommonClass.ExLogger.LogError(ClassName, "UploadListItem::foreach ", ex); }
                 }
-                if (global::Utility.CommonClass.IsStopProcess)
+                if (CommonClass.IsStopProcess)
                     return null;
                 ItemToCreate.Update();
                 p_WriterContext.Load(ItemToCreate, li => li.Id,li=>li.Versions);
@@ -244,7 +244,7 @@ namespace SPWriter
             }
             catch (Exception ex)
             {
-                global::Utility.CommonClass.ExLogger.LogError(ClassName, "UploadListItem", ex);
+                CommonClass.ExLogger.LogError(ClassName, "UploadListItem", ex);
             }
             finally
             {
@@ -259,20 +259,21 @@ namespace SPWriter
             try
             {
                 int year = 0, month = 0, day = 0;
+                p_Value = p_Value.Split(' ')[0];
                 switch (m_SrcDTFormat)
                 {
                     case global::TORTEZA.SysMessagingItems.Sharepoint.SPDateTimeFormat.DDMMYYYY:
                         String[] arDate = p_Value.Split(m_DTSeperator);
                         year = Convert.ToInt32(arDate[2]);
-                        month = Convert.ToInt32(arDate[0]);
-                        day = Convert.ToInt32(arDate[1]);
+                        month = Convert.ToInt32(arDate[1]);
+                        day = Convert.ToInt32(arDate[0]);
                         dt = new DateTime(year, month, day);
                         break;
                     case global::TORTEZA.SysMessagingItems.Sharepoint.SPDateTimeFormat.MMDDYYYY:
                         arDate = p_Value.Split(m_DTSeperator);
                         year = Convert.ToInt32(arDate[2]);
-                        month = Convert.ToInt32(arDate[1]);
-                        day = Convert.ToInt32(arDate[0]);
+                        month = Convert.ToInt32(arDate[0]);
+                        day = Convert.ToInt32(arDate[1]);
                         dt = new DateTime(year, month, day);
                         break;
                     case global::TORTEZA.SysMessagingItems.Sharepoint.SPDateTimeFormat.YYYYMMDD:
@@ -285,7 +286,7 @@ namespace SPWriter
                 }
 
             }
-            catch (Exception ex) { global::Utility.CommonClass.ExLogger.LogError(ClassName, "GetDateTime", ex); }
+            catch (Exception ex) { CommonClass.ExLogger.LogError(ClassName, "GetDateTime", ex); }
             return dt;
 
         }
@@ -299,7 +300,7 @@ namespace SPWriter
                 p_Context.Load(p_List);
                 p_Context.ExecuteQuery();
             }
-            catch (Exception ex) { global::Utility.CommonClass.ExLogger.LogError(ClassName, "LoadList", ex); }
+            catch (Exception ex) { CommonClass.ExLogger.LogError(ClassName, "LoadList", ex); }
         }
 
     }

@@ -132,7 +132,7 @@ namespace SPWriter
                         }
                         catch (Exception)
                         {
-
+                            MediaFile = null;
                         }
                         if (MediaFile != null)
                         {
@@ -146,6 +146,7 @@ namespace SPWriter
                                     duplicateCounter = duplicateCounter + 1;
                                     fileURL = p_DefaultDocLib.RootFolder.ServerRelativeUrl + "/" + strFileName + "_" + duplicateCounter + fileExtension;
                                     var f_exisingFile = p_DefaultDocLib.RootFolder.Files.GetByUrl(fileURL);
+                                    p_WriterContext.Load(f_exisingFile);
                                     p_WriterContext.ExecuteQuery();
                                 }
                                 catch (ServerException)
@@ -247,8 +248,9 @@ namespace SPWriter
                     if (Regex.IsMatch(ImgSourceAddress, CommonClass.UrlRegx))
                     {
                         p_IsWebAddress = true;
+                        bool l_IsHttps = ImgSourceAddress.StartsWith("https");
                         ImgSourceAddress = ImgSourceAddress.Substring(ImgSourceAddress.IndexOf("//") + 2, ImgSourceAddress.Length - ImgSourceAddress.IndexOf("//") - 2);
-                        if (ImgSourceAddress.StartsWith("https"))
+                        if (l_IsHttps)
                         {
                             ImgSourceAddress = "https://" + ImgSourceAddress;
                         }

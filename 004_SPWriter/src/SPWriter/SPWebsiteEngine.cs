@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.SharePoint.Client;
 using System.IO;
-using SharePointLogic.user;
-using Microsoft.SharePoint;
 using System.Security.Cryptography.X509Certificates;
 using System.Data.SqlClient;
 using System.Data;
-using SysWriterCommon;
 using ISPWriter;
 using TORTEZA.SysMessagingItems.Sharepoint;
 

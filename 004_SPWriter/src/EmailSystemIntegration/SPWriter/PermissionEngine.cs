@@ -255,7 +255,7 @@ namespace SPWriter
 
                                 CommonClass.UserMappings.TryGetValue(l_spUserEmail, out @User);
                                 var l_User = p_Context.Web.EnsureUser(@User);
-                                roleAssignmentCollection.Add(l_User, new RoleDefinitionBindingCollection(p_Context) { l_newRoleDef });
+                                roleAssignmentCollection.Add(l_User, rdb);
                                 p_Context.ExecuteQuery();
                             }
                         }
@@ -267,7 +267,7 @@ namespace SPWriter
                                 l_principal = m_WebGroups.Where(grp => grp.Title.ToLower() == l_grpName.ToLower()).First();
                                 p_Context.Load(l_principal);
                                 p_Context.ExecuteQuery();
-                                roleAssignmentCollection.Add(l_principal, new RoleDefinitionBindingCollection(p_Context) { l_newRoleDef });
+                                roleAssignmentCollection.Add(l_principal, rdb);
                                 p_Context.ExecuteQuery();
                                 l_newRoleDef = null;
                                 l_isPermissionset = true;
@@ -399,7 +399,7 @@ namespace SPWriter
 
                 Parallel.ForEach(f_CContext.Web.SiteGroups, new ParallelOptions() { MaxDegreeOfParallelism = 2 }, f_GroupItem =>
                 {
-                    f_UserIDlist.Add(f_GroupItem.Title);
+                    lock (f_UserIDlist) f_UserIDlist.Add(f_GroupItem.Title);
                     m_WebGroups.Add(f_GroupItem);
                 });
 

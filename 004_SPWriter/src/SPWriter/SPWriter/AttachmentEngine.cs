@@ -3,6 +3,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using TORTEZA.SysMessagingItems.Sharepoint;
 using Microsoft.SharePoint.Client;
+using File = System.IO.File;
 
 namespace SPWriter
 {

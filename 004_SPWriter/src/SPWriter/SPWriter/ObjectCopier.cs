@@ -9,7 +9,7 @@ namespace SPWriter
     public static class ObjectCopier
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T Clone<T>(T source)
+        public static T Clone<T>(this T source)
         {
             T returnObj = default(T);
             try
@@ -18,6 +18,7 @@ namespace SPWriter
                     throw new ArgumentException("The type must be serializable.", "source");
                 if (ReferenceEquals(source, null)) return default(T);
                 IFormatter formatter = new BinaryFormatter();
+                formatter.SurrogateSelector = new ConcurrentBagSurrogateSelector();
                 Stream stream = new MemoryStream();
                 using (stream)
                 {

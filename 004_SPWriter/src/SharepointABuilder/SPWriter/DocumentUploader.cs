@@ -57,7 +57,7 @@ namespace SPWriter
                     return false;
                 }
 
-                if (CommonClass.m_LastErrorCode != LastErrorCode.NetConnectionDisconnected ||
+                if (CommonClass.m_LastErrorCode != LastErrorCode.NetConnectionDisconnected &&
                     CommonClass.m_LastErrorCode != LastErrorCode.NetworkNotAvaliable)
                 {
                     if (DestinationFolder.Files.Count > 0)
@@ -77,7 +77,7 @@ namespace SPWriter
                             {
                                 try
                                 {
-                                    if (p_OPtion == MigrationOption.CopyAsNewVersion)
+                                    if (p_OPtion != MigrationOption.Overwrite && p_OPtion != MigrationOption.KeepBoth)
                                     {
                                         FileExits = false;
                                         result = true;

@@ -322,10 +322,11 @@ namespace SPWriter
                         if (!f_Chunk.m_IsVersionData && f_Chunk.m_IsEOF && listitemid != null)
                         {
                             string val = null;
-                            m_ListItemIdMapping.TryRemove(listitemid, out val);
+                            m_ListItemIdMapping.TryRemove(f_Chunk.m_ChunkID.m_SpItemID.m_SpItemUniqID, out val);
                             val = null;
                             m_UploadOffset = 0;
                         }
+                        if (f_Chunk.m_IsEOF) m_UploadOffset = 0;
                         uri = null;
                         objStr = null;
                     }
@@ -571,6 +572,7 @@ namespace SPWriter
                             //Verify item exists on destination or not if source is StandardList with version
                             this.CheckListItemExist(p_CContext, ref p_DestiList, p_SrcItemKey, ref p_DestListItem, CopyOfSPItem);
                             VersionEngine ve_obj = new VersionEngine();
+                            ve_obj.SetSourceDateFormat(this.m_SrcDTFormat, this.m_SrcDTSeperator);
                             ve_obj.eveUploadInfo -= new OnSPInformation(eventUploadinfo);
                             ve_obj.eveUploadInfo += new OnSPInformation(eventUploadinfo);
                             ConcurrentDictionary<string, string> spListFields = this.m_ListInfoDictonary[CopyOfSPItem.m_ListItemID.m_SpListID.m_SPlistUniqID].m_listFields;
@@ -578,6 +580,9 @@ namespace SPWriter
                             this.m_DestItemVersions.Clear();
                             if (!p_SpItem.m_IsVersionData)
                             {
+                                if (CopyOfSPItem.m_Attachments != null)
+                                    foreach (SP.SPItemAttachment objAttach in CopyOfSPItem.m_Attachments)
+                                        this.UploadAttachment(objAttach, p_CContext, p_DestiList, p_SrcItemKey.ToString());
                                 string p_ItemToRemove = null;
                                 m_ListItemIdMapping.TryRemove(p_SrcItemKey.ToString(), out p_ItemToRemove);
                                 p_ItemToRemove = null;
@@ -595,6 +600,7 @@ namespace SPWriter
                                 if (CopyOfSPItem.m_IsVersionData || (!CopyOfSPItem.m_IsVersionData && CopyOfSPItem.m_Version != null && CopyOfSPItem.m_Version.m_IsCurrentVersion))
                                 {
                                     VersionEngine ve_obj = new VersionEngine();
+                                    ve_obj.SetSourceDateFormat(this.m_SrcDTFormat, this.m_SrcDTSeperator);
                                     ve_obj.eveUploadInfo -= new OnSPInformation(eventUploadinfo);
                                     ve_obj.eveUploadInfo += new OnSPInformation(eventUploadinfo);
                                     if (this.m_MigrationOption == TORTEZA.Writer.SysWriterCommon.MigrationOption.ArchiveMigration || this.m_MigrationOption == TORTEZA.Writer.SysWriterCommon.MigrationOption.DbIncremental)
@@ -641,6 +647,7 @@ namespace SPWriter
             }
             finally
             {
+                m_CurrentItemID = "";
                 this.m_IsSpItem = false;
             }
         }
@@ -669,7 +676,7 @@ namespace SPWriter
                     {
                         break;
                     }
-                    isSucess = m_DocUploader.CreateNewDocument(SourceSPItem, p_DestList, p_CContext, DestinationFolder, out DestSPListDoc, p_Option, out isBinaryData);
+                    isSucess = m_DocUploader.CreateNewDocument(SourceSPItem, p_DestList, p_CContext, DestinationFolder, ref DestSPListDoc, p_Option, ref isBinaryData);
                     if (isSucess)
                     {
                         break;
@@ -688,8 +695,7 @@ namespace SPWriter
                         this.m_ObjPermissionEngine.AssignPermission(p_CContext, null, DestinationFolder, DestSPListDoc, SourceSPItem.m_Permissions);
                     }
                     this.m_ListItemIdMapping.TryAdd(SourceSPItem.m_ListItemID.m_SpItemUniqID, DestSPListDoc.UniqueId.ToString());
-                    destItemUrl.Append(p_CContext.Web.Url);
-                    destItemUrl.Append("/");
+                    destItemUrl.Append(new Uri(p_CContext.Web.Url).GetLeftPart(UriPartial.Authority));
                     destItemUrl.Append(DestSPListDoc.ServerRelativeUrl);
                     p_ObjInfoData.p_DestPath = destItemUrl.ToString();
                     if (DestSPListDoc != null)
@@ -966,7 +972,7 @@ namespace SPWriter
                             {
                                 break;
                             }
-                            p_DestListItem = p_ObjCreaterUploader.UploadListItem(p_CContext, p_DestList, p_SpItem, p_DefaultDocLib, p_DestFields, out isNotExist);
+                            p_DestListItem = p_ObjCreaterUploader.UploadListItem(p_CContext, p_DestList, p_SpItem, p_DefaultDocLib, p_DestFields, ref isNotExist);
                             if (!String.IsNullOrEmpty(p_DestListItem.Id.ToString()) & isNotExist)
                             {
                                 if (m_ListItemIdMapping.Keys.Contains(p_SrcItemKey.ToString()))
@@ -1016,7 +1022,7 @@ namespace SPWriter
                         p_ObjInfoDataClass.p_DestParentID = p_DestList.Id.ToString();
                     }
                     p_ObjInfoDataClass.p_readSucess = true;
-                    if (!String.IsNullOrEmpty(p_DestListItem.Id.ToString()) && p_DestListItem.Id > 0)
+                    if (isNotExist && !String.IsNullOrEmpty(p_DestListItem.Id.ToString()) && p_DestListItem.Id > 0)
                     {
                         List p_UpdatedList = this.LoadSpLsit(p_CContext, p_CContext.Web, p_DestList.Id.ToString());
                         p_url = new StringBuilder();

@@ -14,7 +14,7 @@ using Microsoft.SharePoint.Client;
 
 namespace SPWriter
 {
-    internal class VersionEngine
+    internal partial class VersionEngine
     {
         #region Events
 
@@ -60,7 +60,7 @@ namespace SPWriter
                     || (p_LIst != null && p_LIst.Context.TraceCorrelationId != p_Context.TraceCorrelationId))
                 {
                     m_SPContext = new SharepointContext();
-                    p_Context = m_SPContext.Getclientcontext(p_webUrl, ref objWeb);
+                    p_Context = m_SPContext.Getclientcontext(p_webUrl, out objWeb);
                 }
                 if (objWeb == null)
                 {
@@ -133,6 +133,7 @@ namespace SPWriter
                         {
                             break;
                         }
+                        Thread.Sleep(100);
                         if (m_VersionsQueue.Count > 0)
                         {
                             object[] m_Values = null;
@@ -382,7 +383,7 @@ namespace SPWriter
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Note)
                         {
-                            t.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
+                            keyval.Value.m_value = t.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
                             p_ListItem[m_TargetFieldName] = keyval.Value.m_value;
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Currency)
@@ -439,6 +440,7 @@ namespace SPWriter
             try
             {
                 int m_Year = 0, m_Month = 0, m_Day = 0;
+                p_Value = p_Value.Split(' ')[0];
                 switch (m_SrcDTFormat)
                 {
                     case SPDateTimeFormat.MM_DD_YYYY:

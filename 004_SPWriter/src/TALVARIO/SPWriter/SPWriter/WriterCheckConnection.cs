@@ -12,7 +12,7 @@ namespace SPWriter
         {
             try
             {
-                Dns.GetHostEntry("www.google.com");
+                Dns.GetHostEntry(System.Configuration.ConfigurationManager.AppSettings["connectivityCheckHost"] ?? "www.google.com");
                 if (CommonClass.m_LastErrorCode == LastErrorCode.NetworkNotAvaliable ||
                     CommonClass.m_LastErrorCode == LastErrorCode.NetConnectionDisconnected)
                 {
@@ -46,7 +46,7 @@ namespace SPWriter
                 {
                     try
                     {
-                        Dns.GetHostEntry("www.google.com");
+                        Dns.GetHostEntry(System.Configuration.ConfigurationManager.AppSettings["connectivityCheckHost"] ?? "www.google.com");
                         check = true;
                         break;
                     }

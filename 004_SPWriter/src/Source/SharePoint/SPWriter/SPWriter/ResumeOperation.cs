@@ -5,14 +5,8 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Web;
-using TORTEZA.SysMessagingItems.Common;
-using TORTEZA.SysMessagingItems.Exchange;
 using TORTEZA.SysMessagingItems.Sharepoint;
 using Microsoft.SharePoint.Client;
-using SysWriterCommon;
-using TransporterCommon;
-using TransporterCommon.Common;
-using TransporterCommon.Transcript;
 using System.Runtime.CompilerServices;
 
 namespace SPWriter

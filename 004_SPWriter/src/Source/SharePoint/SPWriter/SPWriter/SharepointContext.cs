@@ -4,25 +4,11 @@ using System.Linq.Expressions;
 using System.Net.NetworkInformation;
 using System.Security;
 using System.Web;
-using TORTEZA.MailExaminerCommon.BusinessLogic;
-using TORTEZA.SysMessagingItems.Common;
-using TORTEZA.SysMessagingItems.Exchange;
 using TORTEZA.SysMessagingItems.Sharepoint;
-using TORTEZA.UserManagement;
 using Microsoft.SharePoint.Client;
-using SysWriterCommon;
-using Tracer = TransporterCommon.Exceptions.Tracer;
-using TransporterCommon;
-using TransporterCommon.Common;
-using TransporterCommon.SPWriter;
-using TransporterCommon.Transcript;
-using TransporterCommon.Writer.EDiscovery;
 using Folder = Microsoft.SharePoint.Client.Folder;
 using List = Microsoft.SharePoint.Client.List;
 using System.Data.SqlClient;
-using Files = TORTEZA.SysMessagingItems.Common.Files;
-using TransporterCommon.Common.WriterHelper;
-using TransporterCommon.SPWriter.WriterHelper;
 using System.Runtime.CompilerServices;
 
 namespace SPWriter
@@ -31,7 +17,7 @@ namespace SPWriter
     ///  This class contains the methods, objects and variables handling Sharepoint 
     ///  connection and client context
     /// </summary>
-    internal class SharepointContext
+    internal partial class SharepointContext
     {
         private string ClassName;
         internal WriterCheckConnection m_ObjChkConnection;

@@ -5,9 +5,8 @@ using TORTEZA.MailExaminerCommon;
 using TORTEZA.SysMessagingItems.Sharepoint;
 using ISPWriter;
 using IUserManagement;
-using IWriter;
 using Microsoft.SharePoint.Client;
-using SysWriterCommon.Common;
+using User = IUserManagement.User;
 using TORTEZA.Writer.SysWriterCommon;
 using System.Threading.Tasks;
 using System.Security;
@@ -217,7 +216,7 @@ namespace SPWriter
                 else
                 {
                     var objSPContext = new SharepointContext();
-                    lstrContext = objSPContext.Getclientcontext(p_siteURL, ref lstrWeb);
+                    lstrContext = objSPContext.Getclientcontext(p_siteURL, out lstrWeb);
                 }
                 SiteUserList = m_SPEngine.m_ObjPermissionEngine.GetUsers(lstrContext);
             }
@@ -349,7 +348,7 @@ namespace SPWriter
                 Web lstrWeb = null;
                 ClientContext lstrContext = null;
                 SharepointContext spContext = new SharepointContext();
-                lstrContext = spContext.Getclientcontext(m_SiteUrl, ref lstrWeb);
+                lstrContext = spContext.Getclientcontext(m_SiteUrl, out lstrWeb);
 
                 ResumeOperation objResumeOperation = new ResumeOperation();
                 objResumeOperation.m_resumableInfoTable = p_MigrateInfoTable;

@@ -14,9 +14,7 @@ namespace GalneVan.Tools.SysPanel
             Default
         }
 
-        private bool m_blnMovable;
-        private bool m_blnDragging;
-        private Point m_objDragStart;
+        private readonly SysFormMover m_objMover;
         #endregion
 
         #region Properties
@@ -32,31 +30,15 @@ namespace GalneVan.Tools.SysPanel
 
         public bool Movable
         {
-            get { return m_blnMovable; }
-            set { m_blnMovable = value; }
+            get { return m_objMover.m_blnMovable; }
+            set { m_objMover.m_blnMovable = value; }
         }
         #endregion
 
-        #region Events
-        protected override void OnMouseDown(MouseEventArgs e)
+        #region Constructor
+        public SysPanel()
         {
-            base.OnMouseDown(e);
-            m_blnDragging = m_blnMovable && e.Button == MouseButtons.Left;
-            m_objDragStart = e.Location;
-        }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            base.OnMouseMove(e);
-            Form objForm = this.FindForm();
-            if (m_blnDragging && objForm != null)
-                objForm.Location = new Point(objForm.Left + e.X - m_objDragStart.X, objForm.Top + e.Y - m_objDragStart.Y);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            base.OnMouseUp(e);
-            m_blnDragging = false;
+            m_objMover = new SysFormMover(this);
         }
         #endregion
     }

@@ -33,28 +33,37 @@ namespace MailExaminer
                 return 1;
             }
             string[] args = p_args.Skip(1).ToArray();
-            switch (p_args[0])
+            try
             {
-                case "login": return ScanCommands.Login(args);
-                case "scan": return ScanCommands.Scan(args);
-                case "browse": return ScanCommands.Browse(args);
-                case "migrate": return MigrateCommands.Migrate(args);
-                case "users": return MigrateCommands.Users(args);
-                case "image": return ItemCommands.Image(args);
-                case "id": return ItemCommands.Id(args);
-                case "licence": return LicenceCommands.Licence(args);
-                case "alert": return DialogCommands.Alert(args);
-                case "long-alert": return DialogCommands.LongAlert(args);
-                case "flat-alert": return DialogCommands.FlatAlert(args);
-                case "about": return DialogCommands.About(args);
-                case "prerequisites": return DialogCommands.Prerequisites(args);
-                case "message-alert": return DialogCommands.MessageAlert(args);
-                case "batch-browse": return DialogCommands.BatchBrowse(args);
-                case "full-version": return DialogCommands.FullVersion(args);
-                case "kill": return DialogCommands.Kill(args);
-                default:
-                    Console.WriteLine(Usage);
-                    return 1;
+                switch (p_args[0])
+                {
+                    case "login": return ScanCommands.Login(args);
+                    case "scan": return ScanCommands.Scan(args);
+                    case "browse": return ScanCommands.Browse(args);
+                    case "migrate": return MigrateCommands.Migrate(args);
+                    case "users": return MigrateCommands.Users(args);
+                    case "image": return ItemCommands.Image(args);
+                    case "id": return ItemCommands.Id(args);
+                    case "licence": return LicenceCommands.Licence(args);
+                    case "alert": return DialogCommands.Alert(args);
+                    case "long-alert": return DialogCommands.LongAlert(args);
+                    case "flat-alert": return DialogCommands.FlatAlert(args);
+                    case "about": return DialogCommands.About(args);
+                    case "prerequisites": return DialogCommands.Prerequisites(args);
+                    case "message-alert": return DialogCommands.MessageAlert(args);
+                    case "batch-browse": return DialogCommands.BatchBrowse(args);
+                    case "full-version": return DialogCommands.FullVersion(args);
+                    case "kill": return DialogCommands.Kill(args);
+                    default:
+                        Console.WriteLine(Usage);
+                        return 1;
+                }
+            }
+            catch (ArgumentException ex) when (ex.StackTrace.Contains("System.Enum."))
+            {
+                // a mistyped option value (Enum.Parse) gets one line, not a stack trace
+                Console.WriteLine(ex.Message);
+                return 1;
             }
         }
     }

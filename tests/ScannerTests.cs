@@ -218,6 +218,21 @@ namespace Tests
         }
 
         [Fact]
+        public void MistypedScanOption_GetsOneLineFromTheStartAndExitOne()
+        {
+            StringWriter l_out = new StringWriter();
+            TextWriter l_console = Console.Out;
+            Console.SetOut(l_out);
+            object l_exit;
+            try { l_exit = typeof(ScanCommands).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "scan", "http://127.0.0.1/sites/none", "u", "p", "--type", "Bogus" } }); }
+            finally { Console.SetOut(l_console); }
+
+            Assert.Equal(1, l_exit);
+            Assert.Single(l_out.ToString().Trim().Split('\n'));
+            Assert.Contains("'Bogus'", l_out.ToString());
+        }
+
+        [Fact]
         public void DemoVersion_StopsReadingListItemsAtItsLimit()
         {
             string l_items = string.Concat(Enumerable.Range(1, 101).Select(i => "<Item Id='" + i + "'><Value Field='Title'>i" + i + "</Value></Item>"));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq.Expressions;
 using Microsoft.SharePoint.Client;
 using TORTEZA.SysMessagingItems.Sharepoint;
 using ISPReader;
@@ -14,34 +15,14 @@ namespace TORTEZA.SharepointScanner
         /// </summary>
         internal ListCollection GetListCollection(ClientContext p_ClientContext, Web p_web, int p_BaseTemplate, int p_TimeBias, ref int p_TemplateID)
         {
-            ListCollection l_ListCollection = null;
-            try
-            {
-                l_ListCollection = p_web.Lists;
-                p_ClientContext.Load(l_ListCollection);
-                p_ClientContext.ExecuteQuery();
-                foreach (List l_list in l_ListCollection)
-                {
-                    p_ClientContext.Load(l_list, list => list.Id, list => list.Title, list => list.BaseTemplate, list => list.Created,
-                        list => list.LastItemModifiedDate, list => list.ItemCount, list => list.Description, list => list.RootFolder,
-                        list => list.EnableAttachments, list => list.EnableFolderCreation, list => list.EnableMinorVersions,
-                        list => list.EnableVersioning, list => list.ForceCheckout, list => list.Hidden, list => list.MultipleDataList,
-                        list => list.NoCrawl, list => list.OnQuickLaunch, list => list.ReadSecurity, list => list.WriteSecurity,
-                        list => list.MajorVersionLimit, list => list.MajorWithMinorVersionsLimit, list => list.ValidationFormula,
-                        list => list.ValidationMessage, list => list.DataSource);
-                }
-                p_ClientContext.ExecuteQuery();
-                p_TemplateID = p_BaseTemplate;
-            }
-            catch (Exception eX)
-            {
-                COMMON.ExLogger.LogError(ClassName, "GetListCollection", eX);
-                if (!m_ObjChkConnection.InternetConnectionCheck())
-                {
-                    COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
-                }
-            }
-            return l_ListCollection;
+            return LoadListCollection(p_ClientContext, p_web, p_BaseTemplate, ref p_TemplateID, "GetListCollection",
+                list => list.Id, list => list.Title, list => list.BaseTemplate, list => list.Created,
+                list => list.LastItemModifiedDate, list => list.ItemCount, list => list.Description, list => list.RootFolder,
+                list => list.EnableAttachments, list => list.EnableFolderCreation, list => list.EnableMinorVersions,
+                list => list.EnableVersioning, list => list.ForceCheckout, list => list.Hidden, list => list.MultipleDataList,
+                list => list.NoCrawl, list => list.OnQuickLaunch, list => list.ReadSecurity, list => list.WriteSecurity,
+                list => list.MajorVersionLimit, list => list.MajorWithMinorVersionsLimit, list => list.ValidationFormula,
+                list => list.ValidationMessage, list => list.DataSource);
         }
 
         /// <summary>
@@ -49,6 +30,15 @@ namespace TORTEZA.SharepointScanner
         /// (p_TemplateID returns it).
         /// </summary>
         internal ListCollection GetQuickListCollection(ClientContext p_ClientContext, Web p_web, int p_BaseTemplate, int p_TimeBias, ref int p_TemplateID)
+        {
+            return LoadListCollection(p_ClientContext, p_web, p_BaseTemplate, ref p_TemplateID, "GetQuickListCollection",
+                list => list.Id, list => list.Title, list => list.BaseTemplate, list => list.Created,
+                list => list.LastItemModifiedDate, list => list.ItemCount, list => list.RootFolder);
+        }
+
+        /// <summary>Loads the site's lists, each with the properties given; p_Method names the caller in the log.</summary>
+        private ListCollection LoadListCollection(ClientContext p_ClientContext, Web p_web, int p_BaseTemplate, ref int p_TemplateID, string p_Method,
+            params Expression<Func<List, object>>[] p_Retrievals)
         {
             ListCollection l_ListCollection = null;
             try
@@ -58,15 +48,14 @@ namespace TORTEZA.SharepointScanner
                 p_ClientContext.ExecuteQuery();
                 foreach (List l_list in l_ListCollection)
                 {
-                    p_ClientContext.Load(l_list, list => list.Id, list => list.Title, list => list.BaseTemplate, list => list.Created,
-                        list => list.LastItemModifiedDate, list => list.ItemCount, list => list.RootFolder);
+                    p_ClientContext.Load(l_list, p_Retrievals);
                 }
                 p_ClientContext.ExecuteQuery();
                 p_TemplateID = p_BaseTemplate;
             }
             catch (Exception eX)
             {
-                COMMON.ExLogger.LogError(ClassName, "GetQuickListCollection", eX);
+                COMMON.ExLogger.LogError(ClassName, p_Method, eX);
                 if (!m_ObjChkConnection.InternetConnectionCheck())
                 {
                     COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;

@@ -8,6 +8,7 @@ using System.Text;
 using MailExaminer;
 using TORTEZA.SysMessagingItems;
 using Xunit;
+using static Tests.CommandOutput;
 
 namespace Tests
 {
@@ -92,16 +93,6 @@ namespace Tests
         private static readonly Lazy<string> JpegPath = new Lazy<string>(() => WriteTemp("photo.jpg", JpegWithExif()));
         private static readonly Lazy<ImageItem> Decoded = new Lazy<ImageItem>(() => new ImageItem().GetImageItem(JpegPath.Value));
 
-        private static string Run(Func<string[], int> p_command, out int p_exit, params string[] p_args)
-        {
-            TextWriter old = Console.Out;
-            var sw = new StringWriter();
-            Console.SetOut(sw);
-            try { p_exit = p_command(p_args); }
-            finally { Console.SetOut(old); }
-            return sw.ToString();
-        }
-
         #endregion
 
         #region jobs
@@ -109,8 +100,8 @@ namespace Tests
         [Fact]
         public void Image_job_prints_camera_dates_exposure_gps_and_file()
         {
-            int exit;
-            string output = Run(ItemCommands.Image, out exit, JpegPath.Value);
+            string output;
+            int exit = Run(ItemCommands.Image, out output, JpegPath.Value);
             Assert.Equal(0, exit);
             foreach (string expected in new[] { "Canon", "EOS 5D", "2024:05:01 10:20:30", "1 / 125", "f / 2.8", "48° 51' 30",
                                                "2° 17' 40", "35 / 1", Path.GetFileName(JpegPath.Value), new FileInfo(JpegPath.Value).Length.ToString() })
@@ -120,8 +111,8 @@ namespace Tests
         [Fact]
         public void Image_job_on_a_file_that_is_no_picture_reports_null_and_ends_normally()
         {
-            int exit;
-            string output = Run(ItemCommands.Image, out exit, WriteTemp("note.txt", Encoding.ASCII.GetBytes("not a picture")));
+            string output;
+            int exit = Run(ItemCommands.Image, out output, WriteTemp("note.txt", Encoding.ASCII.GetBytes("not a picture")));
             Assert.Equal(0, exit);
             Assert.Contains("gave back null", output);
         }
@@ -129,8 +120,8 @@ namespace Tests
         [Fact]
         public void Id_job_round_trips_a_mail_id()
         {
-            int exit;
-            string output = Run(ItemCommands.Id, out exit, "R1_mbx_inbox_1_m42");
+            string output;
+            int exit = Run(ItemCommands.Id, out output, "R1_mbx_inbox_1_m42");
             Assert.Equal(0, exit);
             Assert.Contains("MailID", output);
             Assert.Contains("rebuilt       R1_mbx_inbox_1_m42", output);
@@ -185,8 +176,8 @@ namespace Tests
         [InlineData("R1_mbx_f9_1_m_9_a")]  // attachment of an unknown item class
         public void Malformed_id_is_reported_as_not_parsed(string p_id)
         {
-            int exit;
-            string output = Run(ItemCommands.Id, out exit, p_id);
+            string output;
+            int exit = Run(ItemCommands.Id, out output, p_id);
             Assert.Equal(1, exit);
             Assert.StartsWith("could not be parsed", output);
         }

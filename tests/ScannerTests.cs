@@ -44,13 +44,8 @@ namespace Tests
                 l_site.AddFile("Docs/a.txt", Bytes("alpha"));
                 l_site.AddFile("Docs/F/b.txt", Bytes("bravo!"));
                 l_site.AddFile("sub/_site.xml", Bytes("<Site Title='Sub'/>"));
-                StringWriter l_out = new StringWriter();
-                TextWriter l_console = Console.Out;
-                Console.SetOut(l_out);
-                int l_exit;
-                try { l_exit = ScanCommands.Scan(new[] { l_site.Url, ScannerTestSite.Admin, ScannerTestSite.AdminPassword }); }
-                finally { Console.SetOut(l_console); }
-                string l_text = l_out.ToString();
+                string l_text;
+                int l_exit = CommandOutput.Run(ScanCommands.Scan, out l_text, l_site.Url, ScannerTestSite.Admin, ScannerTestSite.AdminPassword);
 
                 Assert.Equal(0, l_exit);
                 Assert.Contains("site         Test site " + l_site.Url + " (main)", l_text);
@@ -220,16 +215,13 @@ namespace Tests
         [Fact]
         public void MistypedScanOption_GetsOneLineFromTheStartAndExitOne()
         {
-            StringWriter l_out = new StringWriter();
-            TextWriter l_console = Console.Out;
-            Console.SetOut(l_out);
-            object l_exit;
-            try { l_exit = typeof(ScanCommands).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "scan", "http://127.0.0.1/sites/none", "u", "p", "--type", "Bogus" } }); }
-            finally { Console.SetOut(l_console); }
+            string l_text;
+            int l_exit = CommandOutput.Run(p => (int)typeof(ScanCommands).Assembly.EntryPoint.Invoke(null, new object[] { p }), out l_text,
+                "scan", "http://127.0.0.1/sites/none", "u", "p", "--type", "Bogus");
 
             Assert.Equal(1, l_exit);
-            Assert.Single(l_out.ToString().Trim().Split('\n'));
-            Assert.Contains("'Bogus'", l_out.ToString());
+            Assert.Single(l_text.Trim().Split('\n'));
+            Assert.Contains("'Bogus'", l_text);
         }
 
         [Fact]

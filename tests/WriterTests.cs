@@ -11,6 +11,7 @@ using TORTEZA.MailExaminerCommon;
 using TORTEZA.SysMessagingItems.Sharepoint;
 using TORTEZA.Writer.SysWriterCommon;
 using Xunit;
+using static Tests.CommandOutput;
 
 namespace Tests
 {
@@ -42,14 +43,11 @@ namespace Tests
         private static byte[] Bytes(string p_Text) { return Encoding.UTF8.GetBytes(p_Text); }
         private static string Text(string p_File) { return System.IO.File.ReadAllText(p_File); }
 
-        /// <summary>Runs a command of the program with its output captured; returns the exit code.</summary>
-        private static int Run(Func<string[], int> p_Command, out string p_Output, params string[] p_Args)
+        /// <summary>Adds the Tasks list to a site's file.</summary>
+        private static void AddTasks(ScannerTestSite p_Site)
         {
-            StringWriter l_out = new StringWriter();
-            TextWriter l_console = Console.Out;
-            Console.SetOut(l_out);
-            try { return p_Command(p_Args); }
-            finally { Console.SetOut(l_console); p_Output = l_out.ToString(); }
+            string l_file = Path.Combine(p_Site.Folder, SPStore.SiteFileName);
+            System.IO.File.WriteAllText(l_file, Text(l_file).Replace("</Site>", string.Format(Tasks, "/sites/" + p_Site.Name) + "</Site>"));
         }
 
         /// <summary>migrate from p_Source to p_Dest as the admins, with the migrated-ids table in the destination's folder.</summary>
@@ -111,8 +109,7 @@ namespace Tests
             using (ScannerTestSite l_source = new ScannerTestSite())
             using (ScannerTestSite l_dest = new ScannerTestSite())
             {
-                System.IO.File.WriteAllText(Path.Combine(l_source.Folder, SPStore.SiteFileName), Text(Path.Combine(l_source.Folder, SPStore.SiteFileName))
-                    .Replace("</Site>", string.Format(Tasks, "/sites/" + l_source.Name) + "</Site>"));
+                AddTasks(l_source);
                 l_source.AddFile("Docs/.versions/r.txt/1.0", Bytes("v1"));
                 l_source.AddFile("Docs/.versions/r.txt/2.0", Bytes("v2"));
                 l_source.AddFile("Docs/r.txt", Bytes("v3"));
@@ -136,8 +133,7 @@ namespace Tests
             using (ScannerTestSite l_source = new ScannerTestSite())
             using (ScannerTestSite l_dest = new ScannerTestSite())
             {
-                System.IO.File.WriteAllText(Path.Combine(l_source.Folder, SPStore.SiteFileName), Text(Path.Combine(l_source.Folder, SPStore.SiteFileName))
-                    .Replace("</Site>", string.Format(Tasks, "/sites/" + l_source.Name) + "</Site>"));
+                AddTasks(l_source);
                 l_source.AddFile("Lists/Tasks/Attachments/1/note.txt", Bytes("attached"));
                 l_source.AddFile("Docs/pic.png", Bytes("PNG"));
                 string l_out;
@@ -176,8 +172,7 @@ namespace Tests
             using (ScannerTestSite l_source = new ScannerTestSite())
             using (ScannerTestSite l_dest = new ScannerTestSite())
             {
-                System.IO.File.WriteAllText(Path.Combine(l_source.Folder, SPStore.SiteFileName), Text(Path.Combine(l_source.Folder, SPStore.SiteFileName))
-                    .Replace("</Site>", string.Format(Tasks, "/sites/" + l_source.Name) + "</Site>"));
+                AddTasks(l_source);
                 l_source.AddFile("Docs/a.txt", Bytes("alpha"));
                 string l_out;
                 Assert.Equal(0, Migrate(l_source, l_dest, out l_out));

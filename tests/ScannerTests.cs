@@ -78,6 +78,20 @@ namespace Tests
         }
 
         [Fact]
+        public void LargeDocument_ASmallVersionOfIt_ArrivesThroughTheHttpStandInToo()
+        {
+            using (ScannerTestSite l_site = new ScannerTestSite())
+            {
+                l_site.AddFile("Docs/.versions/big.bin/1.0", Bytes("one"));
+                l_site.AddFile("Docs/big.bin", new byte[30 * 1024 * 1024 + 1]);
+
+                ScanRecorder l_scan = l_site.Scan(p_Options: p => p.ReadVersions = true);
+
+                Assert.Equal("one", Text(l_scan.Content("big.bin", "1.0")));
+            }
+        }
+
+        [Fact]
         public void Versions_ArriveEachWithItsOwnContentAndUrl()
         {
             using (ScannerTestSite l_site = new ScannerTestSite())

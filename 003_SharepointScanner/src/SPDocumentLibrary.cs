@@ -435,6 +435,17 @@ namespace TORTEZA.SharepointScanner
             return _webReq;
         }
 
+        private static int IndexOfBytes(byte[] p_Source, byte[] p_Pattern, int p_Count)
+        {
+            for (int i = 0; i <= p_Count - p_Pattern.Length; i++)
+            {
+                int j = 0;
+                while (j < p_Pattern.Length && p_Source[i + j] == p_Pattern[j]) j++;
+                if (j == p_Pattern.Length) return i;
+            }
+            return -1;
+        }
+
         /// <summary>
         /// Method to send doc chunks
         /// </summary>
@@ -543,7 +554,7 @@ namespace TORTEZA.SharepointScanner
                 string _expandWebPartPages = "true";
                 List<byte> _buffer = new List<byte>();
                 #endregion
-                _ServerRelativeUrlSuffixLength = p_Context.Web.ServerRelativeUrl.Length + 1;
+                _ServerRelativeUrlSuffixLength = p_Context.Web.ServerRelativeUrl.TrimEnd('/').Length + 1;
                 _ServerRelativeUrlSuffix = p_Context.Web.ServerRelativeUrl;
                 Uri _TargetSite = new Uri(p_Context.Web.Url);
                 _AuthCookieValue = ((SharePointOnlineCredentials)p_Context.Credentials).GetAuthenticationCookie(_TargetSite);
@@ -657,7 +668,7 @@ namespace TORTEZA.SharepointScanner
                                 if (!(_documentChunkAccumulated == true))
                                 {
                                     //Index of first "<" after "</HTML>"
-                                    int _indexOf = Encoding.UTF8.GetString(_buffer).IndexOf(@"</html>");
+                                    int _indexOf = IndexOfBytes(_buffer, Encoding.UTF8.GetBytes(@"</html>"), _readBytes);
                                     if (_indexOf > -1)
                                     {
                                         _indexOf = _indexOf + 8;
@@ -681,6 +692,7 @@ namespace TORTEZA.SharepointScanner
                                             break;
                                         }
                                     }
+                                    if (_endOffset >= p_FileLength) { break; }
                                     m_LastReadOffset = _endOffset;
                                     _buffer = null;
                                     _buffer = new byte[Math.Min(m_ChunkSize - _ChunkBytes.Count, p_FileLength - m_LastReadOffset)];
@@ -836,6 +848,7 @@ namespace TORTEZA.SharepointScanner
             catch (Exception ex)
             {
                 COMMON.ExLogger.LogError(ClassName, "GetSmallDocumets::INNER BLOCK1", ex);
+                if (f_Chunk.m_IsVersionData) throw;
 
                 using (var memoryStream = new MemoryStream())
                 {

@@ -46,10 +46,13 @@ namespace TORTEZA.SharepointScanner
                     Parallel.ForEach(fieldCollection, _field =>
                     {
                         SPListFields sPListFields = new SPListFields();
-                        if (f_Viewfield.Where(x => x == _field.EntityPropertyName || x == _field.InternalName).FirstOrDefault() != null)
+                        if (f_Viewfield != null && f_Viewfield.Where(x => x == _field.EntityPropertyName || x == _field.InternalName).FirstOrDefault() != null)
                         {
                             sPListFields.m_IsViewField = true;
-                            f_ViewFieldNames.Add(_field.InternalName);
+                            lock (f_ViewFieldNames)
+                            {
+                                f_ViewFieldNames.Add(_field.InternalName);
+                            }
                         }
                         sPListFields.m_displayTitle = _field.Title;
                         Enum.TryParse<SPItemFieldType>(_field.FieldTypeKind.ToString(), out sPListFields.m_FieldType);
@@ -190,7 +193,7 @@ namespace TORTEZA.SharepointScanner
 
                     {
                         ID = Regex.Match(match.Value, COMMON.SipRegx, RegexOptions.IgnoreCase).Value.ToString();
-                        if (ID != null)
+                        if (!string.IsNullOrEmpty(ID))
                         {
                             ID = Regex.Match(ID, @"'(.*?)'", RegexOptions.IgnoreCase).Value.ToString();
                             ID = ID.Trim('\'');
@@ -209,7 +212,7 @@ namespace TORTEZA.SharepointScanner
             {
                 COMMON.ExLogger.LogError(ClassName, "GetUserIdValue", ex);
             }
-            return ID;
+            return string.IsNullOrEmpty(ID) ? null : ID;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -234,12 +237,12 @@ namespace TORTEZA.SharepointScanner
                              try
                              {
                                  src = this.GetImageSource(f_match.Value, ref isIMGwebAddress);
-                                 if (f_ItemMedia == null)
-                                 {
-                                     f_ItemMedia = new ConcurrentDictionary<string, string>();
-                                 }
                                  lock (lockObj)
                                  {
+                                     if (f_ItemMedia == null)
+                                     {
+                                         f_ItemMedia = new ConcurrentDictionary<string, string>();
+                                     }
                                      this.GetMediaSource(f_ItemMedia, src, isIMGwebAddress, p_clientContext);
                                  }
 

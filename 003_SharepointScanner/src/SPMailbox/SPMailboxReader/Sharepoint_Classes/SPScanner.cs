@@ -57,6 +57,7 @@ namespace TORTEZA.SharepointScanner
         {
 
             m_ObjChkConnection = new CheckConnection();
+            m_IsComplted = true;
             if (p_ObjCretParam == null || p_strkey == null) { throw new Exception(); }
             if (p_strkey != COMMON.ReaderKey)
             {
@@ -203,7 +204,8 @@ namespace TORTEZA.SharepointScanner
             }
             catch (Exception ex)
             {
-
+                m_LastErrorCode = COMMON.m_LastErrorCode = LastErrorCode.SharepointConnectionError;
+                m_IsComplted = true;
 
                 COMMON.ExLogger.LogError(ClassName, "Resume", ex);
 
@@ -236,6 +238,8 @@ namespace TORTEZA.SharepointScanner
             catch (Exception ex)
             {
 
+                m_LastErrorCode = COMMON.m_LastErrorCode = LastErrorCode.SharepointConnectionError;
+                m_IsComplted = true;
                 COMMON.ExLogger.LogError(ClassName, "Scan", ex);
             }
         }

@@ -72,6 +72,7 @@ namespace TORTEZA.SharepointScanner
                     COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
                     return null;
                 }
+                return null;
             }
             return _Permissions;
         }

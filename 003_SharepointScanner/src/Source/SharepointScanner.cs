@@ -100,8 +100,7 @@ namespace TORTEZA.SharepointScanner
                     return false;
 
                 COMMON.ExLogger.LogError("CheckConnection", "InternetConnectionCheck", ex);
-                CheckInternet();
-                return false;
+                return CheckInternet();
             }
         }
 

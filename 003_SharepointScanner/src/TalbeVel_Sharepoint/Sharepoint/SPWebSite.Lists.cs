@@ -85,7 +85,8 @@ namespace TORTEZA.SharepointScanner
                 {
                     int l_retry = 0;
                     l_objTempContext = Getclientcontext(p_list.m_WebsiteUrl, ref l_retry);
-                    m_SiteContextDictionary.TryAdd(p_list.m_WebsiteUrl, l_objTempContext);
+                    if (l_objTempContext != null)
+                        m_SiteContextDictionary.TryAdd(p_list.m_WebsiteUrl, l_objTempContext);
                 }
 
                 if (p_list.ListTemplateType == SPTemplateType.NewDocumentLibraryTemplate)

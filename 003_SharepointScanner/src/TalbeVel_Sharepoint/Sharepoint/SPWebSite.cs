@@ -298,9 +298,13 @@ namespace TORTEZA.SharepointScanner
                 l_spWebPage.eveReadFail += eveReadFail;
                 l_spWebPage.eve_OnSharepointItem += eveSharepointItem;
 
-                List l_SPList = m_SiteContext.Web.Lists.GetById(Guid.Parse(p_list.m_ListID.m_SPlistUniqID));
+                ClientContext l_objTempContext = null;
+                if (p_list.m_WebsiteUrl == null || !m_SiteContextDictionary.TryGetValue(p_list.m_WebsiteUrl, out l_objTempContext) || l_objTempContext == null)
+                    l_objTempContext = m_SiteContext;
 
-                l_spWebPage.ReadSitePages(m_SiteContext, null, l_SPList, p_list.m_UrlPath, p_list.m_ListID);
+                List l_SPList = l_objTempContext.Web.Lists.GetById(Guid.Parse(p_list.m_ListID.m_SPlistUniqID));
+
+                l_spWebPage.ReadSitePages(l_objTempContext, null, l_SPList, p_list.m_UrlPath, p_list.m_ListID);
             }
             catch (Exception eX)
             {
@@ -328,7 +332,8 @@ namespace TORTEZA.SharepointScanner
                 {
                     int l_retry = 0;
                     l_objTempContext = Getclientcontext(p_list.m_WebsiteUrl, ref l_retry);
-                    m_SiteContextDictionary.TryAdd(p_list.m_WebsiteUrl, l_objTempContext);
+                    if (l_objTempContext != null)
+                        m_SiteContextDictionary.TryAdd(p_list.m_WebsiteUrl, l_objTempContext);
                 }
 
                 if (p_list.ListTemplateType == SPTemplateType.NewDocumentLibraryTemplate)

@@ -167,6 +167,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Migrate_ACustomPermissionLevel_IsAssignedByItsName()
+        {
+            const string l_Standard = "<RoleDefinition Name='Full Control' RoleType='Administrator' Permissions='FullMask'/>"
+                + "<RoleDefinition Name='Contribute' RoleType='Contributor' Permissions='ViewListItems AddListItems EditListItems'/>";
+            using (ScannerTestSite l_source = new ScannerTestSite(l_Standard + "<RoleDefinition Name='Review' RoleType='None' Permissions='ViewListItems OpenItems'/>"))
+            using (ScannerTestSite l_dest = new ScannerTestSite(l_Standard + "<RoleDefinition Name='Other' RoleType='None' Permissions='ViewListItems'/>"
+                + "<User Id='3' Login='boss@t.com' Email='boss@t.com' Password='x'/><Group Id='11' Title='Team' Members='2'/>"))
+            {
+                string l_file = Path.Combine(l_source.Folder, SPStore.SiteFileName);
+                System.IO.File.WriteAllText(l_file, Text(l_file).Replace("<RoleAssignment Principal='10' Roles='Contribute'/>", "<RoleAssignment Principal='10' Roles='Review'/>"));
+                l_source.AddFile("Docs/a.txt", Bytes("alpha"));
+                string l_out;
+                Assert.Equal(0, Migrate(l_source, l_dest, out l_out, "--permissions", "--map", ScannerTestSite.Admin + "=boss@t.com", "--map", "Members=Team"));
+
+                XElement l_doc = DestList(l_dest, "Docs").Elements("Document").Single(d => (string)d.Attribute("Path") == "a.txt");
+                Assert.Equal(new[] { "11:Review", "3:Full Control" }, l_doc.Elements("RoleAssignment")
+                    .Select(a => (string)a.Attribute("Principal") + ":" + (string)a.Attribute("Roles")).OrderBy(s => s, StringComparer.Ordinal));
+            }
+        }
+
+        [Fact]
         public void Migrate_Incremental_WritesNothingMigratedBefore()
         {
             using (ScannerTestSite l_source = new ScannerTestSite())

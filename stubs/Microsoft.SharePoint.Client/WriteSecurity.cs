@@ -118,6 +118,13 @@ namespace Microsoft.SharePoint.Client
             return l_def;
         }
 
+        public RoleDefinition GetByName(string p_Name)
+        {
+            RoleDefinition l_def = m_Items.FirstOrDefault(d => string.Equals(d.Name, p_Name, StringComparison.OrdinalIgnoreCase));
+            if (l_def == null) throw new ServerException("Cannot find a role definition named " + p_Name + ".");
+            return l_def;
+        }
+
         /// <summary>Adds a permission level to the context's site (which then keeps the standard ones in its file too).</summary>
         public RoleDefinition Add(RoleDefinitionCreationInformation p_Info)
         {

@@ -200,10 +200,10 @@ namespace SPWriter
                                 RoleType l_roleType = RoleType.None;
                                 if (Enum.TryParse(l_Role.m_RoleKind, out l_roleType))
                                 {
-                                    RoleDefinition l_RoleExists = l_WebRoleDefinitions.Where(rd => rd.RoleTypeKind == l_roleType).FirstOrDefault();
+                                    RoleDefinition l_RoleExists = l_WebRoleDefinitions.Where(rd => rd.RoleTypeKind == l_roleType && (l_roleType != RoleType.None || rd.Name == l_Role.m_Name)).FirstOrDefault();
                                     if (l_RoleExists != null)
                                     {
-                                        l_newRoleDef = p_Context.Web.RoleDefinitions.GetByType(l_roleType);
+                                        l_newRoleDef = l_roleType == RoleType.None ? p_Context.Web.RoleDefinitions.GetByName(l_Role.m_Name) : p_Context.Web.RoleDefinitions.GetByType(l_roleType);
                                         p_Context.Load(l_newRoleDef);
                                         p_Context.ExecuteQuery();
                                         rdb.Add(l_newRoleDef);
@@ -214,9 +214,10 @@ namespace SPWriter
                                         l_newRoleDef = CreateNewRoleDefination(p_Context, l_Role);
                                         if (l_newRoleDef != null)
                                         {
+                                            l_WebRoleDefinitions.Add(l_newRoleDef);
                                             rdb.Add(l_newRoleDef);
+                                            l_isRoleadded = true;
                                         }
-                                        l_isRoleadded = true;
                                     }
 
                                     if (MicrosoftDestinationList != null)
@@ -257,6 +258,7 @@ namespace SPWriter
                                 var l_User = p_Context.Web.EnsureUser(@User);
                                 roleAssignmentCollection.Add(l_User, rdb);
                                 p_Context.ExecuteQuery();
+                                l_isPermissionset = true;
                             }
                         }
                         else
@@ -299,6 +301,7 @@ namespace SPWriter
                     try
                     {
                         GroupObj.Users.AddUser(ClientContext.Web.EnsureUser(p_member));
+                        ClientContext.ExecuteQuery();
                     }
                     catch (Exception exc)
                     {

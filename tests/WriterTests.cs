@@ -188,6 +188,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Migrate_AUrlFieldWithAPlainLink_KeepsTheLink()
+        {
+            using (ScannerTestSite l_source = new ScannerTestSite("<List Title='Links' Template='100'><Field Name='Title' Type='Text'/><Field Name='Link' Type='URL'/>"
+                + "<Item Id='1'><Value Field='Title'>Home</Value><Value Field='Link'>http://example.com/?a=1&amp;b=2, Example</Value></Item></List>"))
+            using (ScannerTestSite l_dest = new ScannerTestSite())
+            {
+                string l_out;
+                Assert.Equal(0, Migrate(l_source, l_dest, out l_out));
+
+                Assert.Equal("http://example.com/?a=1&b=2, Example", Value(DestList(l_dest, "Links").Element("Item"), "Link"));
+            }
+        }
+
+        [Fact]
         public void Migrate_Incremental_WritesNothingMigratedBefore()
         {
             using (ScannerTestSite l_source = new ScannerTestSite())

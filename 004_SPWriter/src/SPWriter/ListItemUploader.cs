@@ -95,12 +95,11 @@ namespace SPWriter
                                     if (pair.Value.m_FieldType == SPItemFieldType.URL)
                                     {
                                         string pattern = "<a\\s+(?:[^>]*?\\s+)?href=([\"'])(.*?)\\1";
-                                        string ExtractedURL = null;
+                                        string ExtractedURL = System.Net.WebUtility.HtmlDecode(pair.Value.m_value);
                                         Match firstMatch = Regex.Match(pair.Value.m_value,pattern, RegexOptions.IgnoreCase);
-                                        if (firstMatch != null && firstMatch.Groups != null && firstMatch.Groups.Count >0)
+                                        if (firstMatch != null && firstMatch.Success)
                                         { 
-                                            ExtractedURL = firstMatch.Groups[0].Value.ToString();
-                                            ExtractedURL = ExtractedURL.Substring(ExtractedURL.IndexOf("\""), ExtractedURL.Length - ExtractedURL.IndexOf("\""));
+                                            ExtractedURL = firstMatch.Groups[2].Value.ToString();
                                             ExtractedURL = ExtractedURL.Trim('\"');
                                         }
                                         ItemToCreate[pair.Value.m_InternalName] = ExtractedURL;
@@ -215,13 +214,12 @@ namespace SPWriter
                                     if (pair.Value.m_FieldType == SPItemFieldType.URL)
                                     {
                                         string pattern = "<a\\s+(?:[^>]*?\\s+)?href=([\"'])(.*?)\\1";
-                                        string ExtractedURL = null;
+                                        string ExtractedURL = System.Net.WebUtility.HtmlDecode(pair.Value.m_value);
                                         Match firstMatch = Regex.Match(pair.Value.m_value, pattern, RegexOptions.IgnoreCase);
                                        
-                                        if (firstMatch != null && firstMatch.Groups != null && firstMatch.Groups.Count > 0)
+                                        if (firstMatch != null && firstMatch.Success)
                                         {
-                                            ExtractedURL = firstMatch.Groups[0].Value.ToString();
-                                            ExtractedURL = ExtractedURL.Substring(ExtractedURL.IndexOf("\""), ExtractedURL.Length - ExtractedURL.IndexOf("\""));
+                                            ExtractedURL = firstMatch.Groups[2].Value.ToString();
                                             ExtractedURL = ExtractedURL.Trim('\"');
                                         }
                                         ItemToCreate[pair.Value.m_InternalName] = ExtractedURL;

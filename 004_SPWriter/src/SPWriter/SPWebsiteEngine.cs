@@ -45,7 +45,7 @@ namespace SPWriter
                         Web webcheck = p_webCollection.Where(web => web.ServerRelativeUrl == relativeUrl).FirstOrDefault();
                         if (webcheck != null)
                         {
-                            return uridest.Scheme + "://" + uridest.Host + "/" + webcheck.ServerRelativeUrl;
+                            return srcSiteName;
                         }
                     }
 
@@ -65,6 +65,7 @@ namespace SPWriter
                         catch (Exception x1)
                         {
                             CommonClass.ExLogger.LogError(ClassName, "CheckSubsiteExists::while", x1);
+                            break;
 
                         }
                     }

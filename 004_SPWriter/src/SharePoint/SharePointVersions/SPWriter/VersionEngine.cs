@@ -289,7 +289,7 @@ namespace SPWriter
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Note)
                         {
-                            t.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
+                            keyval.Value.m_value = t.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
                             p_ListItem[m_TargetFieldName] = keyval.Value.m_value;
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Currency)

@@ -216,13 +216,12 @@ namespace SPWriter
                                 }
                                 else
                                 {
-                                    m_DestItemVersions.TryAdd(p_objChunk.m_VersionID, p_objChunk.m_ChunkID.m_SpItemID.m_SpItemUniqID);
                                     if (p_objChunk.m_VersionID.EndsWith("0"))
                                     {
                                         p_File.Publish(p_File.CheckInComment);
                                         p_Context.ExecuteQuery();
                                     }
-                                    else if (m_DestItemVersions.Count == 1)
+                                    else if (m_DestItemVersions.Count == 0)
                                     {
                                         p_File.Publish(p_File.CheckInComment);
                                     }
@@ -230,6 +229,7 @@ namespace SPWriter
                                     {
                                         p_File.CheckIn(p_File.CheckInComment, CheckinType.MinorCheckIn);
                                     }
+                                    m_DestItemVersions.TryAdd(p_objChunk.m_VersionID, p_objChunk.m_ChunkID.m_SpItemID.m_SpItemUniqID);
                                 }
 
                             }

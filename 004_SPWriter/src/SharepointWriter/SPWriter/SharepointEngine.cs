@@ -217,6 +217,7 @@ namespace SPWriter
             bool isSucess = false;
             string listitemid = null;
             bool listExists = false;
+            bool isRetried = false;
             InfoDataClass infoData = new InfoDataClass();
             //Check where the item is needed to migrate or not
             m_ListCreationStatus.TryGetValue(f_Chunk.m_ChunkID.m_SpItemID.m_SpListID.m_SPlistUniqID, out listExists);
@@ -272,6 +273,7 @@ namespace SPWriter
                 if (p_retry < 3)
                 {
                     p_retry += 1;
+                    isRetried = true;
                     OperateDataChunk(f_Chunk, ref f_SpFile, ref f_CContext, ref p_retry);
                 }
                 CommonClass.ExLogger.LogError(ClassName, "OperateDataChunk", ex);
@@ -284,7 +286,7 @@ namespace SPWriter
             {
                 try
                 {
-                    if (listExists)
+                    if (!isRetried && listExists)
                     {
                         StringBuilder objStrParent = new StringBuilder();
                         StringBuilder objStr = new StringBuilder();
@@ -330,7 +332,7 @@ namespace SPWriter
                         uri = null;
                         objStr = null;
                     }
-                    else if (f_Chunk.m_IsEOF)
+                    else if (!isRetried && f_Chunk.m_IsEOF)
                     {
                         infoData.p_SrcUniqID = f_Chunk.m_ChunkID;
                         infoData.p_Template = (int)SP.SPTemplateType.DocumentChunk;
@@ -1387,6 +1389,7 @@ namespace SPWriter
             finally
             {
                 m_IsAddingNewList = false;
+                this.m_CurrentProcessingListId = null;
             }
             this.m_CurrentProcessingListId = null;
             return IsSucess;

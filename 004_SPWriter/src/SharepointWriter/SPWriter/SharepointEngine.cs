@@ -440,7 +440,7 @@ namespace SPWriter
             bool IsSucess = false;
             try
             {
-                this.AddtoQueue(p_SPFileVersion);
+                IsSucess = this.AddtoQueue(p_SPFileVersion);
             }
             catch (Exception ex)
             {

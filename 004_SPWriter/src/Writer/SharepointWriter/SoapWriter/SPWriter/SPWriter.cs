@@ -425,7 +425,7 @@ namespace SPWriter
             Boolean isAdded = false;
             try
             {
-                m_SPEngine.UploadVersion(p_SPFileVersion);
+                isAdded = m_SPEngine.UploadVersion(p_SPFileVersion);
             }
             catch (Exception e)
             {

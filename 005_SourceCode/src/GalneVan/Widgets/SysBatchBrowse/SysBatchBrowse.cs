@@ -100,6 +100,8 @@ namespace GalneVan.Widgets.SysBatchBrowse
             this.m_arlPathLists = new ArrayList();
             this.blIsCountColumnVisibile = true;
             this.blIsSizeColumnVisible = true;
+            this.blIsFileNameColumnVisible = true;
+            this.blIsFilePathColumnVisible = true;
             components = null;
             InitializeComponent();
         }

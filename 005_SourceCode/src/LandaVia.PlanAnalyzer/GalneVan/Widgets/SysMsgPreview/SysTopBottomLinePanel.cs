@@ -18,6 +18,7 @@ namespace GalneVan.Widgets.SysMsgPreview
             set
             {
                 this.borderColor = value;
+                this.pen.Color = value;
                 this.Invalidate();
             }
         }

@@ -17,7 +17,7 @@ namespace GalneVan.Library
 
             for (int iCol = 0; iCol < iColCount; iCol++)
             {
-                objSw.Write(dtable.Columns[iCol]);
+                objSw.Write(EscapeCsv(dtable.Columns[iCol].ToString()));
                 if (iCol < iColCount - 1)
                     objSw.Write(",");
             }
@@ -36,7 +36,7 @@ namespace GalneVan.Library
                         strValue = strValue.Replace("%25", "%");
                         strValue = strValue.Replace("%5C", @"\");
 
-                        objSw.Write(strValue);
+                        objSw.Write(EscapeCsv(strValue));
                     }
                     if (iCol < iColCount - 1)
                         objSw.Write(",");
@@ -45,6 +45,13 @@ namespace GalneVan.Library
             }
 
             objSw.Close();
+        }
+
+        private static string EscapeCsv(string value)
+        {
+            if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+                return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
     }
 }

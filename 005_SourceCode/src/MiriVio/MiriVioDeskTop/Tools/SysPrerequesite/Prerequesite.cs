@@ -1430,11 +1430,11 @@ namespace GalneVan.Tools.SysPrerequesite
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal string GetOutlookBitFormat()
         {
-            string retBitFormat = "x86";
+            string retBitFormat = null;
             try
             {
                 if (!m_Is64BitProcess)
-                    return retBitFormat;
+                    return "x86";
 
                 string keyName = @"SOFTWARE\Microsoft\Office\14.0\Outlook";
                 RegistryKey outlookkey = Registry.LocalMachine.OpenSubKey(keyName, false);
@@ -1468,7 +1468,7 @@ namespace GalneVan.Tools.SysPrerequesite
                 LogObj.LogError(CLASS_NAME, "GetOutlookBitFormat", (Exception)ex);
             }
 
-            return retBitFormat;
+            return string.IsNullOrEmpty(retBitFormat) ? "x86" : retBitFormat;
         }
         /// <summary>
         /// This function is used to Register the Redemption.dll into the System registery.
@@ -1514,12 +1514,17 @@ namespace GalneVan.Tools.SysPrerequesite
                 proc.StartInfo.RedirectStandardOutput = true;
                 proc.Start();
                 proc.WaitForExit();
+                int exitCode = proc.ExitCode;
                 proc.Close();
-                SysUtil.ShowAlert(m_RequisiteObj.CompanyName, m_RequisiteObj.ProductName, "Redemption API registered successfully.", Choice.OK, IconType.INFORMATION);
+                if (exitCode == 0)
+                    SysUtil.ShowAlert(m_RequisiteObj.CompanyName, m_RequisiteObj.ProductName, "Redemption API registered successfully.", Choice.OK, IconType.INFORMATION);
+                else
+                    LogObj.LogError(CLASS_NAME, "RegisterRedemption", "regsvr32 exited with code " + exitCode);
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogObj.LogError(CLASS_NAME, "RegisterRedemption", ex);
             }
         }
 

@@ -32,6 +32,8 @@ namespace TORTEZA.SysMessagingItems
             {
                 m_objMailboxId = new MailboxID(p_objFolderID.m_objMailboxId);
                 m_strFolderID = p_objFolderID.m_strFolderID;
+                m_FolderType = p_objFolderID.m_FolderType;
+                m_strUniqueFolderID = p_objFolderID.m_strUniqueFolderID;
                 m_strFolderPath = p_objFolderID.m_strFolderPath;
             }
         }

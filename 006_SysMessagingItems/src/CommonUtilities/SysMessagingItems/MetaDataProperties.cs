@@ -96,6 +96,10 @@ namespace TORTEZA.SysMessagingItems
                 this.Attributes = p_MetaDataProperties.Attributes;
                 this.AttchmentType = p_MetaDataProperties.AttchmentType;
                 this.CreationDate = p_MetaDataProperties.CreationDate;
+                this.FileAttributes = p_MetaDataProperties.FileAttributes;
+                this.Type = p_MetaDataProperties.Type;
+                this.IsArchive = p_MetaDataProperties.IsArchive;
+                this.FileType = p_MetaDataProperties.FileType;
             }
             catch (Exception ex)
             {
@@ -127,6 +131,7 @@ namespace TORTEZA.SysMessagingItems
                     this.FileAttributes = metaDataProperties.FileAttributes;
                     this.Type = metaDataProperties.Type;
                     this.IsArchive = metaDataProperties.IsArchive;
+                    this.FileType = metaDataProperties.FileType;
                 }
                 else
                 {

@@ -841,6 +841,13 @@ namespace TORTEZA.SysMessagingItems
 				m_bEmbeded				= p_oAttachment.m_bEmbeded;
 				m_ExtraMailProperties	= p_oAttachment.m_ExtraMailProperties;
 				m_FileProperties		= p_oAttachment.m_FileProperties;
+				m_Category				= p_oAttachment.m_Category;
+				m_strSourceFilePath		= p_oAttachment.m_strSourceFilePath;
+				m_strSourceFileName		= p_oAttachment.m_strSourceFileName;
+				m_AttachUniqueID		= p_oAttachment.m_AttachUniqueID;
+				m_bIsIndexed			= p_oAttachment.m_bIsIndexed;
+				m_bIsBookmarked			= p_oAttachment.m_bIsBookmarked;
+				oReturnValue = true;
 				
 			}
 			catch(System.Exception)

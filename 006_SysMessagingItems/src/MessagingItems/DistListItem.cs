@@ -1578,7 +1578,7 @@ namespace TORTEZA.SysMessagingItems
 				{
 					this.m_Members = (ArrayList)distListItem.Members.Clone();
 				}
-				this.m_MessageClass = distListItem.MessageClass;
+				base.m_IPMClass = distListItem.MessageClass;
 				this.m_Mileage = distListItem.Mileage;
 				this.m_Modified = distListItem.Modified;
 				this.m_NoAging = distListItem.NoAging;

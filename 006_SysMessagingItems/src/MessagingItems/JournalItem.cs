@@ -852,7 +852,7 @@ namespace TORTEZA.SysMessagingItems
                 m_Importance = item.Importance;
                 m_InternetCodepage = item.InternetCodepage;
                 m_LastModificationTime = item.LastModificationTime;
-                m_MessageClass = item.MessageClass;
+                m_IPMClass = item.MessageClass;
                 m_Mileage = item.Mileage;
                 m_Modified = item.Modified;
                 m_NoAging = item.NoAging;

@@ -1625,6 +1625,7 @@ namespace TORTEZA.SysMessagingItems
                 this.m_DownloadPictures = objSource.m_DownloadPictures;
                 this.m_EntryID = objSource.m_EntryID;
                 this.m_ExpiryTime = objSource.m_ExpiryTime;
+                this.m_FlagCompleted = objSource.m_FlagCompleted;
                 this.m_FlagDueBy = objSource.m_FlagDueBy;
                 this.m_FlagStartBy = objSource.m_FlagStartBy;
                 this.m_FlagIcon = objSource.m_FlagIcon;
@@ -1641,6 +1642,7 @@ namespace TORTEZA.SysMessagingItems
                 this.m_InternetMessageID = objSource.m_InternetMessageID;
                 this.m_IPMClass = objSource.m_IPMClass;
                 this.m_IsDeleted = objSource.m_IsDeleted;
+                this.m_IsMarkAsPrivilage = objSource.m_IsMarkAsPrivilage;
                 this.m_LastModificationTime = objSource.m_LastModificationTime;
                 this.m_ListUnsubscribe = objSource.m_ListUnsubscribe;
                 this.m_Mileage = objSource.m_Mileage;

@@ -167,7 +167,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 throw EX;
             }
-            return false;
+            return true;
         }
         #endregion Public Methods...
     }

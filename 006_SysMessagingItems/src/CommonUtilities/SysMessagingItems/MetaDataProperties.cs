@@ -142,7 +142,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 throw ex;
             }
-            return false;
+            return true;
         }
     }
 

@@ -454,7 +454,7 @@ namespace TORTEZA.SysMessagingItems
                 throw ex;
             }
 
-            return false;
+            return true;
         }
     }
 }

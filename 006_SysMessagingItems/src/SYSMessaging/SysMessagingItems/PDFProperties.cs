@@ -143,7 +143,7 @@ namespace TORTEZA.SysMessagingItems
                 throw ex;
             }
 
-            return false;
+            return true;
         }
     }
 }

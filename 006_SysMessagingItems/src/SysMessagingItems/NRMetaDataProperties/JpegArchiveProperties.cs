@@ -230,7 +230,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 throw er;
             }
-            return default(bool);
+            return true;
         }
 
         //All properties related to this file format.

@@ -49,7 +49,7 @@ namespace TORTEZA.SysMessagingItems
 			if (obj is Folder)
 			{
 				Folder p_objOther = obj as Folder;
-				if (m_objFolderID.Equals(p_objOther.m_objFolderID))
+				if (object.Equals(m_objFolderID, p_objOther.m_objFolderID))
 				{
 					return true;
 				}

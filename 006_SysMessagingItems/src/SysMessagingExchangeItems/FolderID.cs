@@ -17,9 +17,10 @@ namespace TORTEZA.SysMessagingItems
 		}
 		public FolderID(FolderID p_objFolderID) 
 		{
-			m_FolderType = (int)FolderType.Mail;
+			m_FolderType = p_objFolderID.m_FolderType;
 			m_objMailboxId = new MailboxID(p_objFolderID.m_objMailboxId);
 			m_strFolderID = p_objFolderID.m_strFolderID;
+			m_strUniqueFolderID = p_objFolderID.m_strUniqueFolderID;
 		}
 		public FolderID(string p_strReaderID, string p_strMailboxID, string p_strFolderID) 
 		{

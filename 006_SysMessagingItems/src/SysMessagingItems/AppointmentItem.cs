@@ -1799,6 +1799,7 @@ namespace TORTEZA.SysMessagingItems
                 MD5 = objSource.MD5;
                 SHA1 = objSource.SHA1;
                 SHA256 = objSource.SHA256;
+                m_IsMarkAsPrivilage = objSource.IsMarkAsPrivilage;
 
                 m_IsDeleted = objSource.IsDeleted;
                 return true;

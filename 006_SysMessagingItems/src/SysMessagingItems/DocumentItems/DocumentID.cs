@@ -28,7 +28,7 @@ namespace TORTEZA.SysMessagingItems
         public DocumentID(DocumentID p_objDocumentID)
         {
             this.m_objFolderID = new FolderID(p_objDocumentID.m_objFolderID);
-            this.m_objFolderID.m_FolderType = 10;
+            this.m_objFolderID.m_FolderType = p_objDocumentID.m_objFolderID.m_FolderType;
             this.m_strGenericID = this.m_strDocumentID = p_objDocumentID.m_strDocumentID;
         }
         /// <summary>
@@ -89,6 +89,11 @@ namespace TORTEZA.SysMessagingItems
                 if (strParameters.Length == 5)
                 {
                     objDocId = new DocumentID(strParameters[0], strParameters[1], strParameters[2], strParameters[strParameters.Length - 1]);
+                    int iFolderType;
+                    if (int.TryParse(strParameters[3], out iFolderType))
+                    {
+                        objDocId.m_objFolderID.m_FolderType = iFolderType;
+                    }
                 }
             }
 

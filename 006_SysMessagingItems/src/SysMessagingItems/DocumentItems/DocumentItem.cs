@@ -144,6 +144,12 @@ namespace TORTEZA.SysMessagingItems
                     this.m_DocName = _sourceObj.m_DocName;
                     this.m_DocPath = _sourceObj.m_DocPath;
                     this.m_objIPMClassType = _sourceObj.m_objIPMClassType;
+                    this.m_MD5 = _sourceObj.m_MD5;
+                    this.m_SHA1 = _sourceObj.m_SHA1;
+                    this.m_TagList = _sourceObj.m_TagList == null ? null : new List<string>(_sourceObj.m_TagList);
+                    this.m_category = _sourceObj.m_category;
+                    this.m_IsMarkAsPrivilage = _sourceObj.m_IsMarkAsPrivilage;
+                    this.dw = _sourceObj.dw;
                     this.m_MetaDataProperties = new MetaDataProperties();
                     this.m_MetaDataProperties.Clone(_sourceObj.m_MetaDataProperties);
                     return true;

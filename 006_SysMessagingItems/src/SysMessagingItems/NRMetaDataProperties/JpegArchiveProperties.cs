@@ -135,6 +135,12 @@ namespace TORTEZA.SysMessagingItems
                     this.HorizontalResolution = l_ImageProperties.HorizontalResolution;
                     this.VerticalResolution = l_ImageProperties.VerticalResolution;
                     this.Resolution = l_ImageProperties.Resolution;
+                    this.Title = l_ImageProperties.Title;
+                    this.CameraMake = l_ImageProperties.CameraMake;
+                    this.CameraModel = l_ImageProperties.CameraModel;
+                    this.Lens = l_ImageProperties.Lens;
+                    this.Rotation = l_ImageProperties.Rotation;
+                    this.FlashUsed = l_ImageProperties.FlashUsed;
                     this.Subject = l_ImageProperties.Subject;
                     this.Rating = l_ImageProperties.Rating;
                     this.ISOSpeedRatings = l_ImageProperties.ISOSpeedRatings;

@@ -229,6 +229,8 @@ namespace TORTEZA.SysMessagingItems
                 this.m_UnRead = item.UnRead;
                 this.m_VotingOptions = item.VotingOptions;
                 this.m_VotingResponse = item.VotingResponse;
+                this.m_RecurrenceType = item.RecurrenceType;
+                this.m_RecurrenceState = item.RecurrenceState;
                 this.m_ReminderMinutesBeforeStart = item.ReminderMinutesBeforeStart;
                 this.m_Private = item.Private;
                 this.m_CommonStart = item.CommonStart;

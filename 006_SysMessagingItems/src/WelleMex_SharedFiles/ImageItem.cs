@@ -365,6 +365,8 @@ namespace TORTEZA.SysMessagingItems
             }
             finally
             {
+                if (img != null)
+                    img.Dispose();
                 img = null;
                 ImageFilePath = null;
             }
@@ -434,6 +436,8 @@ namespace TORTEZA.SysMessagingItems
             finally
             {
                 ImageContents = null;
+                if (img != null)
+                    img.Dispose();
                 img = null;
             }
             return objImageItem;
@@ -781,7 +785,7 @@ namespace TORTEZA.SysMessagingItems
             }
             finally
             {
-                if (objMem != null)
+                if (objMem != null && retImg == null)
                 {
                     objMem.Close();
                     objMem = null;

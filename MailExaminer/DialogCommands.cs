@@ -12,7 +12,7 @@ using GalneVan.Widgets.SysMessageAlert;
 namespace MailExaminer
 {
     /// <summary>
-    /// The 005 jobs: the GalneVan dialogs (a person presses their buttons; what came back is printed), the
+    /// The GalneVan jobs: the GalneVan dialogs (a person presses their buttons; what came back is printed), the
     /// prerequisites check, the batch file browser, the release-version check and FindAndKillProcess.
     /// </summary>
     public static class DialogCommands

@@ -7,7 +7,7 @@ using TORTEZA.SysMessagingItems;
 namespace MailExaminer
 {
     /// <summary>
-    /// The 006 jobs: the metadata ImageItem.GetImageItem reads from a picture, and the parts of a unique ID.
+    /// The SysMessagingItems jobs: the metadata ImageItem.GetImageItem reads from a picture, and the parts of a unique ID.
     /// </summary>
     public static class ItemCommands
     {

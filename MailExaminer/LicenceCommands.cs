@@ -10,7 +10,7 @@ using TORTEZA.MailExaminerCommon;
 namespace MailExaminer
 {
     /// <summary>
-    /// The 001 jobs: the licence check at start and the licence management of LicUtil (`licence &lt;operation&gt; [args]`).
+    /// The LicenceFramwork jobs: the licence check at start and the licence management of LicUtil (`licence &lt;operation&gt; [args]`).
     /// </summary>
     public static class LicenceCommands
     {

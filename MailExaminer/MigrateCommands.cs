@@ -15,7 +15,7 @@ using TORTEZA.Writer.SysWriterCommon;
 namespace MailExaminer
 {
     /// <summary>
-    /// The 004 jobs: migrate a site (the scanner of the source joined to the writer of the destination)
+    /// The SPWriter jobs: migrate a site (the scanner of the source joined to the writer of the destination)
     /// and the destination's user list. The writer is a plug-in: its factory is created as a host loads one.
     /// </summary>
     public static class MigrateCommands

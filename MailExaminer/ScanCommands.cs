@@ -12,7 +12,7 @@ using TORTEZA.SysMessagingItems.Sharepoint;
 namespace MailExaminer
 {
     /// <summary>
-    /// The 003 jobs: sign-in and permission level (SPAuthenticator), scanning a site (SharepointFactory, SPScanner.Scan/Resume/Stop)
+    /// The SharepointScanner jobs: sign-in and permission level (SPAuthenticator), scanning a site (SharepointFactory, SPScanner.Scan/Resume/Stop)
     /// and browsing it (GetSubSiteItem, GetListItems, GetSubFolders); every scanner event is printed.
     /// </summary>
     public static class ScanCommands

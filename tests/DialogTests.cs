@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 005 (GalneVan) dialogs, run under Xvfb: each dialog is shown by its job and closed by the test through its own buttons.
+    /// GalneVan dialogs, run under Xvfb: each dialog is shown by its job and closed by the test through its own buttons.
     /// </summary>
     public class DialogTests
     {

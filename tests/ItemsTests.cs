@@ -12,7 +12,7 @@ using static Tests.CommandOutput;
 
 namespace Tests
 {
-    /// <summary>The 006 jobs (image, id) and the rules they rest on: EXIF decoding, ID parsing, Clone.</summary>
+    /// <summary>The SysMessagingItems jobs (image, id) and the rules they rest on: EXIF decoding, ID parsing, Clone.</summary>
     public class ItemsTests
     {
         #region a JPEG with EXIF and GPS tags, built by hand

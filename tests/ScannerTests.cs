@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The 003 jobs (sign-in, scan, large documents, versions, permissions, list items, browse, stop/resume) on the SharePoint stand-in, then their error paths.</summary>
+    /// <summary>The SharepointScanner jobs (sign-in, scan, large documents, versions, permissions, list items, browse, stop/resume) on the SharePoint stand-in, then their error paths.</summary>
     public class ScannerTests
     {
         private static byte[] Bytes(string p_Text) { return Encoding.UTF8.GetBytes(p_Text); }

@@ -16,7 +16,7 @@ using static Tests.CommandOutput;
 namespace Tests
 {
     /// <summary>
-    /// The 004 jobs: `migrate` from a source site to a destination site of the SharePoint stand-in (documents, a large document
+    /// The SPWriter jobs: `migrate` from a source site to a destination site of the SharePoint stand-in (documents, a large document
     /// in chunks, versions, list items with fields, attachments and an inline image, permissions with a user mapping,
     /// incremental runs, the conflict options), `users`, then the error paths (permission level, password, StopWriter).
     /// </summary>

@@ -36,7 +36,7 @@
 // Ids (site, list, folder, file) are derived from the URL unless an Id attribute gives one.
 // A list's folder: Lists/<Folder> for Template="100", <Folder> for the others; Folder defaults to Title.
 //
-// Reading: every CSOM object reads this store when asked; writing (004's files Write*.cs): change the
+// Reading: every CSOM object reads this store when asked; writing (the writer's files Write*.cs): change the
 // XElements of SiteFile and call Save(), or write the plain files; a second process sees it.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (004) needs of the client context, and the way
+// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (SPWriter) needs of the client context, and the way
 // every write of Write*.cs reaches the store (Store.cs): a change is queued on the context and runs at ExecuteQuery,
 // on the site file read fresh from disk (then saved, so a second process sees it) and on the context's own copy.
 using System;

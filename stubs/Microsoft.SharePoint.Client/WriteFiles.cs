@@ -1,4 +1,4 @@
-// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (004) writes of documents and folders:
+// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (SPWriter) writes of documents and folders:
 // new folders, documents (whole, SaveBinaryDirect, or in chunks StartUpload/ContinueUpload/FinishUpload), renames,
 // deletes, and their versions (check-out, check-in, publish) in the store (Store.cs). In a library that keeps versions
 // a new content moves the current one to .versions/<file>/<label> first.

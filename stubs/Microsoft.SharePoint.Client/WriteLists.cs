@@ -1,4 +1,4 @@
-// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (004) writes of lists: new lists and libraries,
+// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (SPWriter) writes of lists: new lists and libraries,
 // fields, list items with their values (an older version kept per update when the list keeps versions) and their
 // attachments, all written to the store (Store.cs) at ExecuteQuery.
 using System;

@@ -1,4 +1,4 @@
-// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (004) writes of permissions: role definitions,
+// Stands in for: Microsoft.SharePoint.Client (CSOM) - what the writer (SPWriter) writes of permissions: role definitions,
 // role assignments (on the site, a list, an item, a document or folder: Document Path="..." in its list), broken
 // inheritance, groups and their members, in the site file of the store (Store.cs) at ExecuteQuery.
 using System;

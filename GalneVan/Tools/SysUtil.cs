@@ -246,18 +246,18 @@ namespace GalneVan.Tools
         /// <param name="productWebsite"></param>
         public static void ShowAboutUs(string companyName, string productName, string productVersion, string productWebsite)
         {
-            AboutUsParams frmAbout = new AboutUsParams();
+            AboutUsParams objAboutParams = new AboutUsParams();
             SysAboutUs.AboutUs objAboutUs = new SysAboutUs.AboutUs();
             if (m_HeaderbgColor == LayoutBGColor.MX)
             {
                 objAboutUs.sysPanel_Bottom.BackgroundImage = GalneVan.Properties.Resources.Back_New;
                 objAboutUs.sysPanel_Title.BackgroundImage = GalneVan.Properties.Resources.Title_Back1;
             }
-            frmAbout.ProductName = productName;
-            frmAbout.ProductVersion = productVersion;
-            frmAbout.CompanyName = companyName;
-            frmAbout.ProductWebSite = productWebsite;
-            objAboutUs.SetFields(frmAbout);
+            objAboutParams.ProductName = productName;
+            objAboutParams.ProductVersion = productVersion;
+            objAboutParams.CompanyName = companyName;
+            objAboutParams.ProductWebSite = productWebsite;
+            objAboutUs.SetFields(objAboutParams);
             objAboutUs.ShowDialog();
         }
 
@@ -269,17 +269,17 @@ namespace GalneVan.Tools
         /// <param name="productWebsite"></param>
         public static void ShowAboutUs(string productName, string productVersion, string productWebsite)
         {
-            AboutUsParams frmAbout = new AboutUsParams();
+            AboutUsParams objAboutParams = new AboutUsParams();
             SysAboutUs.AboutUs objAboutUs = new SysAboutUs.AboutUs();
             if (m_HeaderbgColor == LayoutBGColor.MX)
             {
                 objAboutUs.sysPanel_Bottom.BackgroundImage = GalneVan.Properties.Resources.Back_New;
                 objAboutUs.sysPanel_Title.BackgroundImage = GalneVan.Properties.Resources.Title_Back1;
             }
-            frmAbout.ProductName = productName;
-            frmAbout.ProductVersion = productVersion;
-            frmAbout.ProductWebSite = productWebsite;
-            objAboutUs.SetFields(frmAbout);
+            objAboutParams.ProductName = productName;
+            objAboutParams.ProductVersion = productVersion;
+            objAboutParams.ProductWebSite = productWebsite;
+            objAboutUs.SetFields(objAboutParams);
             objAboutUs.ShowDialog();
         }
 
@@ -295,18 +295,18 @@ namespace GalneVan.Tools
         {
             try
             {
-                AboutUsParams frmAbout = new AboutUsParams();
+                AboutUsParams objAboutParams = new AboutUsParams();
                 SysAboutUs.AboutUs objAboutUs = new SysAboutUs.AboutUs();
                 if (m_HeaderbgColor == LayoutBGColor.MX)
                 {
                     objAboutUs.sysPanel_Bottom.BackgroundImage = GalneVan.Properties.Resources.Back_New;
                     objAboutUs.sysPanel_Title.BackgroundImage = GalneVan.Properties.Resources.Title_Back1;
                 }
-                frmAbout.ProductName = productName;
-                frmAbout.ProductVersion = productVersion;
-                frmAbout.ProductWebSite = productWebsite;
-                frmAbout.Year = Convert.ToString(Year);
-                objAboutUs.SetFields(frmAbout);
+                objAboutParams.ProductName = productName;
+                objAboutParams.ProductVersion = productVersion;
+                objAboutParams.ProductWebSite = productWebsite;
+                objAboutParams.Year = Convert.ToString(Year);
+                objAboutUs.SetFields(objAboutParams);
                 objAboutUs.ShowDialog();
             }
             catch (Exception ex)

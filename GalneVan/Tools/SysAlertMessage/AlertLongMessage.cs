@@ -49,7 +49,6 @@ namespace GalneVan.Tools.SysAlertMessage
         #region Functions
         internal void SetFeilds(AlertParams p_objAlertparams)
         {
-            String strMessage = null;
             try
             {
                 if (!string.IsNullOrEmpty(p_objAlertparams.CompanyName))
@@ -62,8 +61,7 @@ namespace GalneVan.Tools.SysAlertMessage
                     this.sysLabel_Caption.Text = p_objAlertparams.ProductName;
                 }
 
-                strMessage = p_objAlertparams.Message;
-                this.sysLabelMessage.Text = strMessage;
+                this.sysLabelMessage.Text = p_objAlertparams.Message;
 
                 if (!string.IsNullOrEmpty(p_objAlertparams.LinkText))
                 {

@@ -120,7 +120,6 @@ namespace GalneVan.Tools.SysAlertMessage
         /// <param name="p_objAlertparams">p_objAlertparams.</param>
         internal void SetFeilds(AlertParams p_objAlertparams)
         {
-            string strAlertMessage = null;
             try
             {
                 if (!string.IsNullOrEmpty(p_objAlertparams.CompanyName))
@@ -132,8 +131,7 @@ namespace GalneVan.Tools.SysAlertMessage
                     sysLabel_Caption.Text = p_objAlertparams.ProductName;
                 }
 
-                strAlertMessage = p_objAlertparams.Message;
-                sysLabelMessage.Text = strAlertMessage;
+                sysLabelMessage.Text = p_objAlertparams.Message;
 
                 if (!string.IsNullOrEmpty(p_objAlertparams.LinkText))
                 {

@@ -103,15 +103,12 @@ namespace GalneVan.Tools.SysAlertMessage
         /// <param name="p_objAlertparams"></param>
         internal void SetFeilds(AlertParams p_objAlertparams)
         {
-            string strMessage = null;
             try
             {
 
-                string strCaption = !string.IsNullOrEmpty(p_objAlertparams.CompanyName) ? p_objAlertparams.CompanyName + " " + p_objAlertparams.ProductName : p_objAlertparams.ProductName;
-                sysLabel_Caption.Text = strCaption;
-                strMessage = p_objAlertparams.Message;
+                sysLabel_Caption.Text = !string.IsNullOrEmpty(p_objAlertparams.CompanyName) ? p_objAlertparams.CompanyName + " " + p_objAlertparams.ProductName : p_objAlertparams.ProductName;
                 this.Text = sysLabel_Caption.Text;
-                sysLabelMessage.Text = strMessage;
+                sysLabelMessage.Text = p_objAlertparams.Message;
                 if (!(string.IsNullOrEmpty(p_objAlertparams.LinkText)))
                 {
                     this.lnklblPath.Visible = true;
@@ -189,8 +186,7 @@ namespace GalneVan.Tools.SysAlertMessage
         {
             try
             {
-                DialogResult eDialogResult = DialogResult.OK;
-                this.DialogResult = eDialogResult;
+                this.DialogResult = DialogResult.OK;
                 base.Dispose();
             }
             catch (Exception objException)
@@ -207,8 +203,7 @@ namespace GalneVan.Tools.SysAlertMessage
         {
             try
             {
-                DialogResult eDialogResult = DialogResult.Yes;
-                this.DialogResult = eDialogResult;
+                this.DialogResult = DialogResult.Yes;
                 base.Dispose();
             }
             catch (Exception objException)
@@ -225,8 +220,7 @@ namespace GalneVan.Tools.SysAlertMessage
         {
             try
             {
-                DialogResult eDialogResult = DialogResult.No;
-                this.DialogResult = eDialogResult;
+                this.DialogResult = DialogResult.No;
                 base.Dispose();
             }
             catch (Exception objException)

@@ -97,7 +97,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (Exception ex)
             {
-                LogObj.LogError(CLASS_NAME, "Prerequesite()", (Exception)ex);
+                LogObj.LogError(CLASS_NAME, "Prerequesite()", ex);
             }
            
         }
@@ -119,7 +119,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (Exception ex)
             {
-                LogObj.LogError(CLASS_NAME, "Prerequesite()", (Exception)ex);
+                LogObj.LogError(CLASS_NAME, "Prerequesite()", ex);
             }
            
         }
@@ -137,7 +137,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (Exception ex)
             {
-                LogObj.LogError(CLASS_NAME, "InitializeControlLabelsFromResourceFile", (Exception)ex);
+                LogObj.LogError(CLASS_NAME, "InitializeControlLabelsFromResourceFile", ex);
             }
         }
 
@@ -436,21 +436,21 @@ namespace GalneVan.Tools.SysPrerequesite
             try
             {
 
-                RegistryKey isAdobePath = Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+                RegistryKey adobeKey = Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
 
-                if (isAdobePath != null)
+                if (adobeKey != null)
                 {
-                    RegistryKey isAcrobatWriter = isAdobePath.OpenSubKey("Acrobat Reader");
-                    if (isAcrobatWriter != null)
+                    RegistryKey acrobatReaderKey = adobeKey.OpenSubKey("Acrobat Reader");
+                    if (acrobatReaderKey != null)
                         isAdobe = true;
                 }
                 else
                 {
-                    isAdobePath = Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Adobe");
-                    if (isAdobePath != null)
+                    adobeKey = Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Adobe");
+                    if (adobeKey != null)
                     {
-                        RegistryKey isAcrobatWriter = isAdobePath.OpenSubKey("Acrobat Reader");
-                        if (isAcrobatWriter != null)
+                        RegistryKey acrobatReaderKey = adobeKey.OpenSubKey("Acrobat Reader");
+                        if (acrobatReaderKey != null)
                             isAdobe = true;
                     }
 				
@@ -900,8 +900,8 @@ namespace GalneVan.Tools.SysPrerequesite
             try
             {
 
-                Type TBlackBerryDLL = Type.GetTypeFromProgID("Novell.Application", false);
-                if (TBlackBerryDLL == null)
+                Type TNovell = Type.GetTypeFromProgID("Novell.Application", false);
+                if (TNovell == null)
                 {
                     RegistryKey novellKey = null;
 
@@ -1019,17 +1019,17 @@ namespace GalneVan.Tools.SysPrerequesite
             string version = null;
             try
             {
-                RegistryKey isLotusKey = Registry.ClassesRoot.OpenSubKey(KEY);
-                if (isLotusKey == null)
+                RegistryKey lotusKey = Registry.ClassesRoot.OpenSubKey(KEY);
+                if (lotusKey == null)
                 {
                     return version;
                 }
                 else
                 {
-                    string[] val = isLotusKey.GetValueNames();
+                    string[] val = lotusKey.GetValueNames();
                     foreach (string strvel in val)
                     {
-                        version = isLotusKey.GetValue(strvel).ToString();
+                        version = lotusKey.GetValue(strvel).ToString();
                         break;
                     }
                 }
@@ -1312,7 +1312,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (Exception ex)
             {
-                LogObj.LogError(CLASS_NAME, "sysButton_Ok_Click", (Exception)ex);
+                LogObj.LogError(CLASS_NAME, "sysButton_Ok_Click", ex);
             }
             finally
             {
@@ -1418,7 +1418,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (Exception ex)
             {
-                LogObj.LogError(CLASS_NAME, "RegisterDSOFramer", (Exception)ex);
+                LogObj.LogError(CLASS_NAME, "RegisterDSOFramer", ex);
             }
         }
 
@@ -1465,7 +1465,7 @@ namespace GalneVan.Tools.SysPrerequesite
             }
             catch (Exception ex)
             {
-                LogObj.LogError(CLASS_NAME, "GetOutlookBitFormat", (Exception)ex);
+                LogObj.LogError(CLASS_NAME, "GetOutlookBitFormat", ex);
             }
 
             return string.IsNullOrEmpty(retBitFormat) ? "x86" : retBitFormat;

@@ -18,7 +18,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
         #region variable declarations
         public ArrayList m_arlPathLists;
         private String strFilter;
-        private bool blIsCountColumnVisibile;       
+        private bool blIsImageColumnVisible;       
         private bool blIsFileNameColumnVisible;
         private bool blIsSizeColumnVisible;
         private bool blIsFilePathColumnVisible;
@@ -39,15 +39,15 @@ namespace GalneVan.Widgets.SysBatchBrowse
             }
         }
         
-        internal Boolean IsCountColumnVisibile
+        internal Boolean IsImageColumnVisible
         {
             get
             {
-                return this.blIsCountColumnVisibile;
+                return this.blIsImageColumnVisible;
             }
             set
             {
-                this.blIsCountColumnVisibile = value;
+                this.blIsImageColumnVisible = value;
                 this.ColumnHeader_Image.Visible = value;
             }
         }
@@ -98,7 +98,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
         public SysBatchBrowse()
         {
             this.m_arlPathLists = new ArrayList();
-            this.blIsCountColumnVisibile = true;
+            this.blIsImageColumnVisible = true;
             this.blIsSizeColumnVisible = true;
             this.blIsFileNameColumnVisible = true;
             this.blIsFilePathColumnVisible = true;
@@ -132,8 +132,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
         #region IsValidFile
         private bool IsValidFile(string p_strFilePath)
         {
-            bool blReturnVal = false;
-            return blReturnVal;
+            return false;
         }
         #endregion
 
@@ -147,7 +146,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
                 String strFilePath;
                 for (iCntr = 0; iCntr < strFileNames.Length; iCntr++)
                 {
-                    strFilePath = (String)strFileNames[iCntr];
+                    strFilePath = strFileNames[iCntr];
                     AddFilesToGrid(strFilePath);
                 }
 
@@ -186,7 +185,7 @@ namespace GalneVan.Widgets.SysBatchBrowse
                             //detect whether its a directory or file
                             if ((attr & FileAttributes.Directory) == FileAttributes.Directory)
                             {
-                                System.IO.DirectoryInfo oDir = new System.IO.DirectoryInfo(strFilePath[iCntr].ToString());
+                                System.IO.DirectoryInfo oDir = new System.IO.DirectoryInfo(strFilePath[iCntr]);
                                 if (!IsDirectoryEmpty(oDir))
                                     AddFilesToGrid(strFilePath[iCntr]);
                             }

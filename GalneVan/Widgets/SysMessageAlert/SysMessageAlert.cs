@@ -25,8 +25,8 @@ namespace GalneVan.Widgets.SysMessageAlert
         }
 
         private const string m_strAlertClassType_PrinoVex = "GalneVan.Widgets.SysMessageAlert.PrinoVex_SysMessageAlert";
-        private const string m_strAlertUsClassType_QuareNor = "GalneVan.Widgets.SysMessageAlert.QUARENOR_SysMessageAlert";
-        private const string m_strAlertUsClassType_SynoMex = "GalneVan.Widgets.SysMessageAlert.SynoMex_SysMessageAlert";
+        private const string m_strAlertClassType_QuareNor = "GalneVan.Widgets.SysMessageAlert.QUARENOR_SysMessageAlert";
+        private const string m_strAlertClassType_SynoMex = "GalneVan.Widgets.SysMessageAlert.SynoMex_SysMessageAlert";
         private const int CP_NOCLOSE_BUTTON = 0x200;
         public static DialogResult ShowDialog(BRAND_NAME p_enmBrandOption, Choice p_enmAlertType, string p_strCaption, string p_strMesageText, MessageAlertType p_enmMessageType)
         {
@@ -41,10 +41,10 @@ namespace GalneVan.Widgets.SysMessageAlert
                         oAlertType = System.Reflection.Assembly.GetExecutingAssembly().GetType(m_strAlertClassType_PrinoVex);
                         break;
                     case BRAND_NAME.QUARENOR:
-                        oAlertType = System.Reflection.Assembly.GetExecutingAssembly().GetType(m_strAlertUsClassType_QuareNor);
+                        oAlertType = System.Reflection.Assembly.GetExecutingAssembly().GetType(m_strAlertClassType_QuareNor);
                         break;
                     case BRAND_NAME.SYNOMEX:
-                        oAlertType = System.Reflection.Assembly.GetExecutingAssembly().GetType(m_strAlertUsClassType_SynoMex);
+                        oAlertType = System.Reflection.Assembly.GetExecutingAssembly().GetType(m_strAlertClassType_SynoMex);
                         break;
                     default: break;
                 }

@@ -94,7 +94,7 @@ namespace MailExaminer
                         return 1;
                 }
             }
-            if (l_params.DateFilterType == 0 && (!string.IsNullOrEmpty(l_params.FromFilterDate) || !string.IsNullOrEmpty(l_params.ToFilterDate)))
+            if (l_params.DateFilterType == (int)FilterDateType.None && (!string.IsNullOrEmpty(l_params.FromFilterDate) || !string.IsNullOrEmpty(l_params.ToFilterDate)))
                 l_params.DateFilterType = (int)FilterDateType.ModificationDateTime;
 
             SPScanner l_scanner = CreateScanner(p_args[0], p_args[1], p_args[2]);

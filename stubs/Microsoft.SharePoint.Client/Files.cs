@@ -49,7 +49,7 @@ namespace Microsoft.SharePoint.Client
             get
             {
                 IEnumerable<string> l_dirs = Directory.Exists(LocalPath) ? Directory.GetDirectories(LocalPath).OrderBy(d => d, StringComparer.Ordinal) : Enumerable.Empty<string>();
-                bool l_isListRoot = m_List != null && m_List.BaseTemplate == 100 && m_Rel == m_List.RootFolderUrl;
+                bool l_isListRoot = m_List != null && m_List.BaseTemplate == (int)ListTemplateType.GenericList && m_Rel == m_List.RootFolderUrl;
                 return new FolderCollection(m_Context, l_dirs
                     .Where(d => !Path.GetFileName(d).StartsWith(".") && !System.IO.File.Exists(Path.Combine(d, SPStore.SiteFileName)))
                     .Where(d => !(l_isListRoot && Path.GetFileName(d) == "Attachments"))

@@ -41,8 +41,8 @@ namespace Microsoft.SharePoint.Client
         public int BaseTemplate { get { return int.Parse(SiteFile.Attr(m_Element, "Template", "100"), CultureInfo.InvariantCulture); } }
         public string Description { get { return SiteFile.Attr(m_Element, "Description", ""); } }
         public DateTime Created { get { return SiteFile.Date(m_Element, "Created", m_Web.Created); } }
-        public bool EnableAttachments { get { return SiteFile.Flag(m_Element, "Attachments", BaseTemplate == 100); } }
-        public bool EnableFolderCreation { get { return SiteFile.Flag(m_Element, "Folders", BaseTemplate != 100); } }
+        public bool EnableAttachments { get { return SiteFile.Flag(m_Element, "Attachments", BaseTemplate == (int)ListTemplateType.GenericList); } }
+        public bool EnableFolderCreation { get { return SiteFile.Flag(m_Element, "Folders", BaseTemplate != (int)ListTemplateType.GenericList); } }
         public bool EnableMinorVersions { get { return SiteFile.Flag(m_Element, "MinorVersions", false); } set { SetFlag("MinorVersions", value); } }
         public bool EnableVersioning { get { return SiteFile.Flag(m_Element, "Versioning", false); } set { SetFlag("Versioning", value); } }
         public bool ForceCheckout { get { return SiteFile.Flag(m_Element, "ForceCheckout", false); } }
@@ -78,7 +78,7 @@ namespace Microsoft.SharePoint.Client
                 List<Field> l_fields = m_Element.Elements("Field").Select(f => new Field(this, f, false)).ToList();
                 var l_builtIn = new List<string[]> { new[] { "Title", "Text" }, new[] { "ID", "Counter" }, new[] { "Created", "DateTime" }, new[] { "Modified", "DateTime" },
                     new[] { "Author", "User" }, new[] { "Editor", "User" }, new[] { "GUID", "Guid" } };
-                if (BaseTemplate == 100) l_builtIn.Add(new[] { "Attachments", "Attachments" });
+                if (BaseTemplate == (int)ListTemplateType.GenericList) l_builtIn.Add(new[] { "Attachments", "Attachments" });
                 foreach (string[] l_pair in l_builtIn.Where(p => !l_fields.Any(f => f.InternalName == p[0])))
                     l_fields.Add(new Field(this, new XElement("Field", new XAttribute("Name", l_pair[0]), new XAttribute("Type", l_pair[1])), true));
                 return new FieldCollection(m_Context, l_fields);
@@ -102,7 +102,7 @@ namespace Microsoft.SharePoint.Client
         /// <summary>A list's items; a library's documents and folders, all levels.</summary>
         internal List<ListItem> AllItems()
         {
-            if (BaseTemplate == 100)
+            if (BaseTemplate == (int)ListTemplateType.GenericList)
                 return m_Element.Elements("Item").Select(i => new ListItem(this, i, null, false)).ToList();
             List<ListItem> l_items = new List<ListItem>();
             AddFolderItems(RootFolder, l_items);
@@ -179,14 +179,14 @@ namespace Microsoft.SharePoint.Client
             m_BuiltIn = p_BuiltIn;
         }
 
-        private string A(string p_Name, string p_Default) { return SiteFile.Attr(m_Element, p_Name, p_Default); }
-        private bool F(string p_Name, bool p_Default) { return SiteFile.Flag(m_Element, p_Name, p_Default); }
+        private string FieldAttr(string p_Name, string p_Default) { return SiteFile.Attr(m_Element, p_Name, p_Default); }
+        private bool FieldFlag(string p_Name, bool p_Default) { return SiteFile.Flag(m_Element, p_Name, p_Default); }
 
-        public string InternalName { get { return A("Name", ""); } }
+        public string InternalName { get { return FieldAttr("Name", ""); } }
         public string EntityPropertyName { get { return InternalName; } }
         public string StaticName { get { return InternalName; } }
-        public string Title { get { return A("Title", InternalName); } }
-        public FieldType FieldTypeKind { get { return (FieldType)Enum.Parse(typeof(FieldType), A("Type", "Text")); } }
+        public string Title { get { return FieldAttr("Title", InternalName); } }
+        public FieldType FieldTypeKind { get { return (FieldType)Enum.Parse(typeof(FieldType), FieldAttr("Type", "Text")); } }
         public string TypeAsString { get { return FieldTypeKind.ToString(); } }
         public Guid Id { get { return SPStore.IdOf("field:" + m_List.Id + "/" + InternalName); } }
         public bool AutoIndexed { get { return false; } }
@@ -195,18 +195,18 @@ namespace Microsoft.SharePoint.Client
         public string ClientSideComponentProperties { get { return null; } }
         public string CustomFormatter { get { return null; } }
         public string DefaultFormula { get { return null; } }
-        public string DefaultValue { get { return A("Default", null); } }
-        public string Description { get { return A("Description", ""); } }
+        public string DefaultValue { get { return FieldAttr("Default", null); } }
+        public string Description { get { return FieldAttr("Description", ""); } }
         public string Direction { get { return "none"; } }
         public bool EnforceUniqueValues { get { return false; } }
         public bool Filterable { get { return true; } }
         public bool FromBaseType { get { return m_BuiltIn; } }
         public string Group { get { return m_BuiltIn ? "_Hidden" : "Custom Columns"; } }
-        public bool Hidden { get { return F("Hidden", false); } }
+        public bool Hidden { get { return FieldFlag("Hidden", false); } }
         public bool Indexed { get { return false; } }
         public bool PinnedToFiltersPane { get { return false; } }
         public bool ReadOnlyField { get { return m_BuiltIn && InternalName != "Title"; } }
-        public bool Required { get { return F("Required", InternalName == "Title"); } }
+        public bool Required { get { return FieldFlag("Required", InternalName == "Title"); } }
         public string Scope { get { return m_List.RootFolderUrl; } }
         public bool Sealed { get { return m_BuiltIn; } }
         public string ValidationFormula { get { return null; } }
@@ -363,7 +363,7 @@ namespace Microsoft.SharePoint.Client
             if (l_author == null) { User l_owner = File.Owner(m_Context, m_List.Site); l_author = l_owner == null ? "" : l_owner.Id.ToString(CultureInfo.InvariantCulture); }
             l_values["Author"] = l_author;
             l_values["Editor"] = SiteFile.Attr(p_Values, "Editor", l_author);
-            if (m_List.BaseTemplate == 100) l_values["Attachments"] = AttachmentFiles.Count > 0 ? "1" : "0";
+            if (m_List.BaseTemplate == (int)ListTemplateType.GenericList) l_values["Attachments"] = AttachmentFiles.Count > 0 ? "1" : "0";
             return l_values;
         }
 

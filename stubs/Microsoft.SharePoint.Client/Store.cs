@@ -269,7 +269,7 @@ namespace Microsoft.SharePoint.Client
         public string ListFolderUrl(XElement p_List)
         {
             string l_folder = (string)p_List.Attribute("Folder") ?? (string)p_List.Attribute("Title");
-            if ((int?)p_List.Attribute("Template") == 100) l_folder = "Lists/" + l_folder;
+            if ((int?)p_List.Attribute("Template") == (int)ListTemplateType.GenericList) l_folder = "Lists/" + l_folder;
             return (ServerRelativeUrl == "/" ? "" : ServerRelativeUrl) + "/" + l_folder;
         }
 

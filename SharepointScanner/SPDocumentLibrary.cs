@@ -641,7 +641,7 @@ namespace TORTEZA.SharepointScanner
             long _endOffset = 0;
             int _ChunkIndex = 0;
             int _readBytes = 0;
-            byte[] _buffer = new byte[10485760];
+            byte[] _buffer = new byte[m_ChunkSize];
             bool _documentChunkDiscarded = false;
             bool _documentChunkAccumulated = false;
             bool _retryChunk = false;
@@ -1546,7 +1546,7 @@ namespace TORTEZA.SharepointScanner
                 {
                     TORTEZA.SysMessagingItems.Sharepoint.SPInfoClass _spInfo = new SPInfoClass();
                     _spInfo.m_SrcParentUrl = parentUrl;
-                    _spInfo.m_TemplateType = 101;
+                    _spInfo.m_TemplateType = (int)SPTemplateType.DocumentLibrary;
                     _spInfo.m_SrcID = _objList.m_ListID;
                     _spInfo.m_SourceUrl = parentUrl + "/" + p_objList.Title;
                     ReadFailureEve(_spInfo);

@@ -136,8 +136,7 @@ namespace TORTEZA.SharepointScanner
                            
                             if (p_listFields.Keys.Contains(keyValuePair.Key))
                             {
-                                var temp = (p_listFields[keyValuePair.Key].m_FieldType);
-                                switch (temp)
+                                switch (p_listFields[keyValuePair.Key].m_FieldType)
                                 {
                                     case SPItemFieldType.Note:
                                         p_listFields[keyValuePair.Key].m_ItemMediaDictionary = this.GetNoteFieldMedia(keyValuePair.Value, p_ClientContext);
@@ -192,10 +191,10 @@ namespace TORTEZA.SharepointScanner
 
 
                     {
-                        ID = Regex.Match(match.Value, COMMON.SipRegx, RegexOptions.IgnoreCase).Value.ToString();
+                        ID = Regex.Match(match.Value, COMMON.SipRegx, RegexOptions.IgnoreCase).Value;
                         if (!string.IsNullOrEmpty(ID))
                         {
-                            ID = Regex.Match(ID, @"'(.*?)'", RegexOptions.IgnoreCase).Value.ToString();
+                            ID = Regex.Match(ID, @"'(.*?)'", RegexOptions.IgnoreCase).Value;
                             ID = ID.Trim('\'');
                             break;
 
@@ -224,13 +223,13 @@ namespace TORTEZA.SharepointScanner
 
                 if (value != null)
                 {
-                    MatchCollection Match1 = (MatchCollection)System.Text.RegularExpressions.Regex.Matches(value, COMMON.ImgRegx, RegexOptions.IgnoreCase);
+                    MatchCollection f_Matches = System.Text.RegularExpressions.Regex.Matches(value, COMMON.ImgRegx, RegexOptions.IgnoreCase);
 
 
-                    if (Match1.Count > 0)
+                    if (f_Matches.Count > 0)
                     {
                         object lockObj = new object();
-                        Parallel.ForEach(Match1.Cast<Match>(), f_match =>
+                        Parallel.ForEach(f_Matches.Cast<Match>(), f_match =>
                          {
                              string src = null;
                              bool isIMGwebAddress = false;
@@ -379,20 +378,20 @@ namespace TORTEZA.SharepointScanner
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CheckValidDateRange(DateTime p_SrcDateTime, DateTime m_FromDate, DateTime m_ToDate, int p_TimeBias)
+        internal bool CheckValidDateRange(DateTime p_SrcDateTime, DateTime p_FromDate, DateTime p_ToDate, int p_TimeBias)
         {
             bool IsValidDate = false;
             try
             {
 
-                if (p_SrcDateTime >= m_FromDate && p_SrcDateTime <= m_ToDate)
+                if (p_SrcDateTime >= p_FromDate && p_SrcDateTime <= p_ToDate)
                 {
 
                     return IsValidDate = true;
                 }
 
                 DateTime shiftedDate = p_SrcDateTime.AddMinutes(p_TimeBias);
-                if (shiftedDate >= m_FromDate && shiftedDate <= m_ToDate)
+                if (shiftedDate >= p_FromDate && shiftedDate <= p_ToDate)
                 {
                     return IsValidDate = true;
                 }

@@ -99,15 +99,15 @@ namespace TORTEZA.SharepointScanner
                                 catch (Exception ex)
                                 {
                                     COMMON.ExLogger.LogError(ClassName, "GetWebPageData::INNER BLOCK1", ex);
-                                    using (MemoryStream streamStream = new MemoryStream())
+                                    using (MemoryStream memoryStream = new MemoryStream())
                                     {
                                         Microsoft.SharePoint.Client.File file = p_Context.Web.GetFileByServerRelativeUrl(p_webpageFile.ServerRelativeUrl);
                                         p_Context.Load(file);
                                         ClientResult<System.IO.Stream> data = file.OpenBinaryStream();
                                         p_Context.ExecuteQuery();
-                                        data.Value.CopyTo(streamStream);
+                                        data.Value.CopyTo(memoryStream);
                                         //this is the data stream of the file
-                                        f_SPFileItemBase.m_FileData = streamStream.ToArray();
+                                        f_SPFileItemBase.m_FileData = memoryStream.ToArray();
                                     }
                                 }
 
@@ -202,7 +202,7 @@ namespace TORTEZA.SharepointScanner
         #region "Get Web page Content"
 
        
-        internal void XXXXXXXXXGetWebPageContent(ClientContext p_Context, ListItem p_Item)
+        internal void GetWebPageContent(ClientContext p_Context, ListItem p_Item)
         {
          
             try
@@ -240,15 +240,15 @@ namespace TORTEZA.SharepointScanner
                                 }
                                 catch (Exception )
                                 {
-                                    using (MemoryStream streamStream = new MemoryStream())
+                                    using (MemoryStream memoryStream = new MemoryStream())
                                     {
                                          Microsoft.SharePoint.Client.File file = p_Context.Web.GetFileByServerRelativeUrl(f_File.ServerRelativeUrl);
 
                                         p_Context.Load(file);
                                         ClientResult<System.IO.Stream> data = file.OpenBinaryStream();
                                         p_Context.ExecuteQuery();
-                                             data.Value.CopyTo(streamStream);
-                                            streamStream.ToArray();
+                                             data.Value.CopyTo(memoryStream);
+                                            memoryStream.ToArray();
 
                                         //this is the data stream of the file
                                     }

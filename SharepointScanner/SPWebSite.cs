@@ -379,11 +379,6 @@ namespace TORTEZA.SharepointScanner
         {
             p_MigratedIDTable = null;
             SharepointList l_pListDetails = null;
-            var l_spLookup = new SPListItem
-            {
-                m_Userid = m_Userid,
-                m_SecurePassword=m_SecurePassword
-            };
             try
             {
                 l_pListDetails = new SharepointList();
@@ -524,7 +519,7 @@ namespace TORTEZA.SharepointScanner
 
                 if (m_IsExpanded)
                 {
-                    SPListItem l_spLookup = new SPListItem();
+                    SPListItem l_spListItem = new SPListItem();
 
 
                     try
@@ -537,37 +532,37 @@ namespace TORTEZA.SharepointScanner
 
                         if (l_ListCollection != null)
                         {
-                            l_spLookup = new SPListItem();
+                            l_spListItem = new SPListItem();
 
                             // Reset events
-                            l_spLookup.eve_attachment -= eveAttachment;
-                            l_spLookup.eve_OnSharepointItem -= eveSharepointItem;
-                            l_spLookup.eve_OnSharepointItemVersion -= eveSPItemVersion;
-                            l_spLookup.eve_OnReadFail -= eveReadFail;
-                            l_spLookup.eve_OnSendList -= eveOnSendList;
-                            l_spLookup.eve_Percentage -= SpListItem_eve_Percentage;
+                            l_spListItem.eve_attachment -= eveAttachment;
+                            l_spListItem.eve_OnSharepointItem -= eveSharepointItem;
+                            l_spListItem.eve_OnSharepointItemVersion -= eveSPItemVersion;
+                            l_spListItem.eve_OnReadFail -= eveReadFail;
+                            l_spListItem.eve_OnSendList -= eveOnSendList;
+                            l_spListItem.eve_Percentage -= SpListItem_eve_Percentage;
 
                             //set events
-                            l_spLookup.eve_Percentage += SpListItem_eve_Percentage;
-                            l_spLookup.eve_OnSendList += eveOnSendList;
-                            l_spLookup.eve_OnSharepointItem += eveSharepointItem;
-                            l_spLookup.eve_OnSharepointItemVersion += eveSPItemVersion;
-                            l_spLookup.eve_OnReadFail += eveReadFail;
-                            l_spLookup.eve_attachment += eveAttachment;
+                            l_spListItem.eve_Percentage += SpListItem_eve_Percentage;
+                            l_spListItem.eve_OnSendList += eveOnSendList;
+                            l_spListItem.eve_OnSharepointItem += eveSharepointItem;
+                            l_spListItem.eve_OnSharepointItemVersion += eveSPItemVersion;
+                            l_spListItem.eve_OnReadFail += eveReadFail;
+                            l_spListItem.eve_attachment += eveAttachment;
 
                             // set the assigned values == only from "Category Filter"/"Migration Process"
-                            l_spLookup.m_VersionNumbers = m_VersionNumbers;
-                            l_spLookup.m_IncludeItemList = m_IncludeItemList;
-                            l_spLookup.m_IsIncludeLists = m_IsIncludeLists;
-                            l_spLookup.m_Userid = m_Userid;
-                            l_spLookup.m_SecurePassword = m_SecurePassword;
+                            l_spListItem.m_VersionNumbers = m_VersionNumbers;
+                            l_spListItem.m_IncludeItemList = m_IncludeItemList;
+                            l_spListItem.m_IsIncludeLists = m_IsIncludeLists;
+                            l_spListItem.m_Userid = m_Userid;
+                            l_spListItem.m_SecurePassword = m_SecurePassword;
 
 
 
                             if (l_ListCollection.Count > 0)
-                                l_spLookup.ReadListCollection(p_ClientContext, l_ListCollection, m_FromDate, m_ToDate, p_TimeBias, p_SpSiteID, p_ParentUrlPath);
+                                l_spListItem.ReadListCollection(p_ClientContext, l_ListCollection, m_FromDate, m_ToDate, p_TimeBias, p_SpSiteID, p_ParentUrlPath);
 
-                            l_spLookup = null;
+                            l_spListItem = null;
                         }
                     }
                     catch (Exception eX)
@@ -807,9 +802,8 @@ namespace TORTEZA.SharepointScanner
 
         private bool CheckForIncrementalMigration(string p_ItemID, SPTemplateType p_Template, out DataTable p_MigratedIdTable)
         {
-            bool l_isValid = false;
             p_MigratedIdTable = null;
-            return l_isValid;
+            return false;
         }
 
         #region Timezone offset

@@ -40,7 +40,7 @@ namespace SPWriter
         Folder DestinationFolder, ref File DestinationFile, MigrationOption p_OPtion, ref bool IsNameChange)
         {
             var result = false;
-            var FileExits = false;
+            var createFile = false;
             var loopFlag = true;
             string webURL = null;
             string f_FileName = null;
@@ -68,7 +68,7 @@ namespace SPWriter
                         DestinationFile = DestinationFolder.Files.Where(_file => _file.Name == SourceSPItem.m_DisplayName).FirstOrDefault();
                         if (DestinationFile == null)
                         {
-                            FileExits = true;
+                            createFile = true;
                         }
                         int counter = 0;
                         if (DestinationFile != null)
@@ -79,7 +79,7 @@ namespace SPWriter
                                 {
                                     if (p_OPtion != MigrationOption.Overwrite && p_OPtion != MigrationOption.KeepBoth)
                                     {
-                                        FileExits = false;
+                                        createFile = false;
                                         result = true;
                                         break;
                                     }
@@ -87,12 +87,12 @@ namespace SPWriter
                                     {
                                         DestinationFile.DeleteObject();
                                         p_CContext.ExecuteQuery();
-                                        FileExits = true;
+                                        createFile = true;
                                         break;
                                     }
                                     else if (p_OPtion == MigrationOption.KeepBoth)
                                     {
-                                        FileExits = true;
+                                        createFile = true;
                                         DestinationFile = DestinationFolder.Files.Where(_file => _file.Name == f_FileName || _file.Title == f_FileName).FirstOrDefault();
                                         if (DestinationFile != null)
                                         {
@@ -115,15 +115,15 @@ namespace SPWriter
                         }
                         else
                         {
-                            FileExits = true;
+                            createFile = true;
                         }
                     }
                     else
                     {
-                        FileExits = true;
+                        createFile = true;
                     }
 
-                    if (FileExits)
+                    if (createFile)
                     {                        
                         filecreationinfo = new FileCreationInformation();
                         if (SourceSPItem.m_FileData != null)

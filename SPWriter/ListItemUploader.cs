@@ -99,7 +99,7 @@ namespace SPWriter
                                         Match firstMatch = Regex.Match(pair.Value.m_value,pattern, RegexOptions.IgnoreCase);
                                         if (firstMatch != null && firstMatch.Success)
                                         { 
-                                            ExtractedURL = firstMatch.Groups[2].Value.ToString();
+                                            ExtractedURL = firstMatch.Groups[2].Value;
                                             ExtractedURL = ExtractedURL.Trim('\"');
                                         }
                                         ItemToCreate[pair.Value.m_InternalName] = ExtractedURL;
@@ -219,7 +219,7 @@ namespace SPWriter
                                        
                                         if (firstMatch != null && firstMatch.Success)
                                         {
-                                            ExtractedURL = firstMatch.Groups[2].Value.ToString();
+                                            ExtractedURL = firstMatch.Groups[2].Value;
                                             ExtractedURL = ExtractedURL.Trim('\"');
                                         }
                                         ItemToCreate[pair.Value.m_InternalName] = ExtractedURL;

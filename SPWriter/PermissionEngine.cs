@@ -116,7 +116,7 @@ namespace SPWriter
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool AssignPermission(ClientContext p_Context, List MicrosoftDestinationList, Folder DestinationFolder, Microsoft.SharePoint.Client.File DestinationFile, ConcurrentBag<SPRoleDefinations> p_Permissions)
+        internal bool AssignPermission(ClientContext p_Context, List DestinationList, Folder DestinationFolder, Microsoft.SharePoint.Client.File DestinationFile, ConcurrentBag<SPRoleDefinations> p_Permissions)
         {
             string l_spUserEmail = null;
 
@@ -165,9 +165,9 @@ namespace SPWriter
                 catch (Exception exc) { }
 
 
-                if (MicrosoftDestinationList != null)
+                if (DestinationList != null)
                 {
-                    roleAssignmentCollection = MicrosoftDestinationList.RoleAssignments;
+                    roleAssignmentCollection = DestinationList.RoleAssignments;
                 }
 
                 if (DestinationFile != null)
@@ -220,9 +220,9 @@ namespace SPWriter
                                         }
                                     }
 
-                                    if (MicrosoftDestinationList != null)
+                                    if (DestinationList != null)
                                     {
-                                        MicrosoftDestinationList.BreakRoleInheritance(false, false);
+                                        DestinationList.BreakRoleInheritance(false, false);
                                     }
 
                                     if (DestinationFile != null)
@@ -248,7 +248,7 @@ namespace SPWriter
                         l_principal = null;
                         if (!l_permission.m_Isgroup)
                         {
-                            l_spUserEmail = l_permission.m_Members.Select(member => ((SharepointUser)member).m_EmailID).First();
+                            l_spUserEmail = l_permission.m_Members.Select(member => member.m_EmailID).First();
 
                             if (CommonClass.UserMappings.Keys.Contains(l_spUserEmail))
                             {
@@ -335,10 +335,10 @@ namespace SPWriter
                     Title = GroupTitle
                 };
 
-                var loginName = ClientContext.Web.EnsureUser(AdminUserID);
+                var adminUser = ClientContext.Web.EnsureUser(AdminUserID);
 
                 NewGrp = ClientContext.Web.SiteGroups.Add(newGroupInfo);
-                NewGrp.Owner = loginName;
+                NewGrp.Owner = adminUser;
                 NewGrp.Update();
                 ClientContext.ExecuteQuery();
             }

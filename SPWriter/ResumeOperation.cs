@@ -65,39 +65,39 @@ namespace SPWriter
                     {
                         string key = null, strListId = null;
                         Folder folder = null;
-                        var fields = new ListMetaInfo();
+                        var listMetaInfo = new ListMetaInfo();
                         var spMediaUpload = new SpMediaUpload();
                         Microsoft.SharePoint.Client.List list = null;
                         key = dr[0].ToString();
                         strListId = dr[2].ToString();
                         var spType = (SPTemplateType)dr[4];
-                        fields.m_StrWebDocLibId = m_strWebDefaultDocLib;
+                        listMetaInfo.m_StrWebDocLibId = m_strWebDefaultDocLib;
                         switch (spType)
                         {
                             case SPTemplateType.FileDocument:
                                 folder = p_Context.Web.GetFolderById(Guid.Parse(strListId));
                                 p_Context.Load(folder, folder1 => folder1.Name, folder1 => folder1.UniqueId);
                                 p_Context.ExecuteQuery();
-                                fields.m_ListID = folder.UniqueId.ToString();
-                                fields.m_TemplateType = SPTemplateType.FileDocument;
-                                fields.m_Title = folder.Name;
-                                fields.m_WebUrl = p_Context.Web.Url;
+                                listMetaInfo.m_ListID = folder.UniqueId.ToString();
+                                listMetaInfo.m_TemplateType = SPTemplateType.FileDocument;
+                                listMetaInfo.m_Title = folder.Name;
+                                listMetaInfo.m_WebUrl = p_Context.Web.Url;
                                 break;
                             case SPTemplateType.ListGeneric:
                             case SPTemplateType.ListDataDocument:
                                 list = p_Context.Web.Lists.GetById(Guid.Parse(strListId));
                                 p_Context.Load(list, list1 => list1.Title, list1 => list1.Id);
                                 p_Context.ExecuteQuery();
-                                fields.m_listFields = spMediaUpload.GetListFields(p_Context, list);
-                                fields.m_ListID = list.Id.ToString();
-                                fields.m_TemplateType = spType == SPTemplateType.ListDataDocument
+                                listMetaInfo.m_listFields = spMediaUpload.GetListFields(p_Context, list);
+                                listMetaInfo.m_ListID = list.Id.ToString();
+                                listMetaInfo.m_TemplateType = spType == SPTemplateType.ListDataDocument
                                     ? SPTemplateType.ListDataDocument
                                     : SPTemplateType.ListGeneric;
-                                fields.m_Title = list.Title;
-                                fields.m_WebUrl = p_Context.Web.Url;
+                                listMetaInfo.m_Title = list.Title;
+                                listMetaInfo.m_WebUrl = p_Context.Web.Url;
                                 break;
                         }
-                        m_ListMapDictonary.TryAdd(key, fields);
+                        m_ListMapDictonary.TryAdd(key, listMetaInfo);
                     }
                     catch (Exception ex)
                     {

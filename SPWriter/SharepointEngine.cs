@@ -182,8 +182,8 @@ namespace SPWriter
                             SP.SPItemChunk p_SpChunk = null;
                             if (m_SpChunkQueue.TryDequeue(out p_SpChunk))
                             {
-                                int previousError = 0;
-                                OperateDataChunk(p_SpChunk, ref p_SpFile, ref p_CContext, ref previousError);
+                                int retry = 0;
+                                OperateDataChunk(p_SpChunk, ref p_SpFile, ref p_CContext, ref retry);
                             }
                             p_SpChunk = null;
                         }
@@ -304,7 +304,6 @@ namespace SPWriter
                         }
                         if (f_SpFile != null)
                         {
-                            var temp = f_SpFile.UniqueId;
                             infoData.p_DestParentID = f_SpFile.UniqueId.ToString();
                             infoData.p_DestId = f_SpFile.UniqueId.ToString();
                         }
@@ -390,12 +389,12 @@ namespace SPWriter
                     m_DestListTemplate = SP.SPTemplateType.DocumentLibrary;
                     if (this.m_MigrationOption == TORTEZA.Writer.SysWriterCommon.MigrationOption.SPToSP)
                     {
-                        string p_FieldName = (string)destItem["FileDirRef"];
-                        List headerImageLibrary = clientContext.Web.GetList(p_FieldName);
-                        headerImageLibrary.EnableVersioning = true;
-                        headerImageLibrary.EnableMinorVersions = false;
-                        headerImageLibrary.Update();
-                        clientContext.Load(headerImageLibrary);
+                        string fileDirRef = (string)destItem["FileDirRef"];
+                        List parentLibrary = clientContext.Web.GetList(fileDirRef);
+                        parentLibrary.EnableVersioning = true;
+                        parentLibrary.EnableMinorVersions = false;
+                        parentLibrary.Update();
+                        clientContext.Load(parentLibrary);
                         clientContext.ExecuteQuery();
                     }
                 }
@@ -626,7 +625,7 @@ namespace SPWriter
                             }
                         }
                     }
-                    switch ((int)p_Template)
+                    switch (p_Template)
                     {
                         //Adding item in standard list
                         case (int)SP.SPTemplateType.GenericList:
@@ -667,7 +666,7 @@ namespace SPWriter
         {
             File DestSPListDoc = null;
             bool isSucess = false;
-            bool isBinaryData = false;
+            bool isNameChanged = false;
             int retry = 0;
             StringBuilder destItemUrl = new StringBuilder();
             try
@@ -678,7 +677,7 @@ namespace SPWriter
                     {
                         break;
                     }
-                    isSucess = m_DocUploader.CreateNewDocument(SourceSPItem, p_DestList, p_CContext, DestinationFolder, ref DestSPListDoc, p_Option, ref isBinaryData);
+                    isSucess = m_DocUploader.CreateNewDocument(SourceSPItem, p_DestList, p_CContext, DestinationFolder, ref DestSPListDoc, p_Option, ref isNameChanged);
                     if (isSucess)
                     {
                         break;
@@ -687,7 +686,6 @@ namespace SPWriter
                 }
                 if (DestinationFolder != null)
                 {
-                    var temp = DestinationFolder.UniqueId;
                     p_ObjInfoData.p_DestParentID = DestinationFolder.UniqueId.ToString();
                 }
                 if (isSucess)
@@ -702,7 +700,6 @@ namespace SPWriter
                     p_ObjInfoData.p_DestPath = destItemUrl.ToString();
                     if (DestSPListDoc != null)
                     {
-                        var temp = DestSPListDoc.UniqueId;
                         p_ObjInfoData.p_DestId = DestSPListDoc.UniqueId.ToString();
                     }
                     p_ObjInfoData.p_IsWriteSucess = true;
@@ -713,7 +710,7 @@ namespace SPWriter
                     p_ObjInfoData.p_IsWriteSucess = false;
                     RaiseInfoEvent(p_ObjInfoData);
                 }
-                if (isBinaryData)
+                if (isNameChanged)
                 {
                     StringBuilder url = new StringBuilder();
                     UriBuilder uri = new UriBuilder(p_CContext.Web.Url);
@@ -745,7 +742,7 @@ namespace SPWriter
                 ListMetaInfo f_ObjMeta = null;
                 ClientContext destContext = null;
                 ListItem destItem = null;
-                List listitem = null;
+                List destList = null;
                 string p_Destid = null;
                 m_ListItemIdMapping.TryGetValue(p_key, out p_Destid);
                 if (!string.IsNullOrEmpty(p_Destid))
@@ -760,18 +757,18 @@ namespace SPWriter
                     {
                         SharepointContext sc = new SharepointContext();
                         destContext = sc.Getclientcontext(f_ObjMeta.m_WebUrl, out web);
-                        listitem = destContext.Web.Lists.GetById(System.Guid.Parse(f_ObjMeta.m_ListID));
-                        destContext.Load(listitem);
+                        destList = destContext.Web.Lists.GetById(System.Guid.Parse(f_ObjMeta.m_ListID));
+                        destContext.Load(destList);
                         destContext.ExecuteQuery();
-                        destItem = listitem.GetItemById(p_Destid);
+                        destItem = destList.GetItemById(p_Destid);
                         destContext.Load(destItem);
                         destContext.ExecuteQuery();
                     }
                     else
                     {
                         destContext = p_ClientContext;
-                        listitem = p_DestList;
-                        destItem = listitem.GetItemById(p_Destid);
+                        destList = p_DestList;
+                        destItem = destList.GetItemById(p_Destid);
                         destContext.Load(destItem);
                         destContext.ExecuteQuery();
                     }
@@ -936,14 +933,14 @@ namespace SPWriter
         /// <param name="p_CContext">holds client context</param>
         /// <param name="p_DefaultDocLib">holds defsult documnet librarary</param>
         /// <param name="p_ObjInfoDataClass">holds obj infodata </param>
-        /// <param name="m_MigrationOption">Holds migration option whether it's single or incremental or db or archive</param>
+        /// <param name="p_MigrationOption">Holds migration option whether it's single or incremental or db or archive</param>
         /// <returns>listitem</returns>
-        private ListItem AddItemToList(SP.SharePointItem p_SpItem, List p_DestList, ref ClientContext p_CContext, List p_DefaultDocLib, InfoDataClass p_ObjInfoDataClass, TORTEZA.Writer.SysWriterCommon.MigrationOption m_MigrationOption)
+        private ListItem AddItemToList(SP.SharePointItem p_SpItem, List p_DestList, ref ClientContext p_CContext, List p_DefaultDocLib, InfoDataClass p_ObjInfoDataClass, TORTEZA.Writer.SysWriterCommon.MigrationOption p_MigrationOption)
         {
             ListItem p_DestListItem = null;
             StringBuilder p_url = null;
             int retry = 0;
-            bool isNotExist = false;
+            bool isUploaded = false;
             ListItemUploader p_ObjCreaterUploader = null;
             System.Collections.Concurrent.ConcurrentDictionary<string, string> p_DestFields = null;
             StringBuilder p_SrcItemKey = null;
@@ -962,7 +959,7 @@ namespace SPWriter
                     p_SrcItemKey.Append(p_SpItem.m_ListItemID.m_SpListID.m_SPlistUniqID);
                     p_SrcItemKey.Append(">>");
                     p_SrcItemKey.Append(p_SpItem.m_ListItemID.m_SpItemUniqID);
-                    while (!isNotExist)
+                    while (!isUploaded)
                     {
                         try
                         {
@@ -974,8 +971,8 @@ namespace SPWriter
                             {
                                 break;
                             }
-                            p_DestListItem = p_ObjCreaterUploader.UploadListItem(p_CContext, p_DestList, p_SpItem, p_DefaultDocLib, p_DestFields, ref isNotExist);
-                            if (!String.IsNullOrEmpty(p_DestListItem.Id.ToString()) & isNotExist)
+                            p_DestListItem = p_ObjCreaterUploader.UploadListItem(p_CContext, p_DestList, p_SpItem, p_DefaultDocLib, p_DestFields, ref isUploaded);
+                            if (!String.IsNullOrEmpty(p_DestListItem.Id.ToString()) & isUploaded)
                             {
                                 if (m_ListItemIdMapping.Keys.Contains(p_SrcItemKey.ToString()))
                                 {
@@ -1020,11 +1017,10 @@ namespace SPWriter
                     }
                     if (p_DestList != null)
                     {
-                        var tempp = p_DestList.Id;
                         p_ObjInfoDataClass.p_DestParentID = p_DestList.Id.ToString();
                     }
                     p_ObjInfoDataClass.p_readSucess = true;
-                    if (isNotExist && !String.IsNullOrEmpty(p_DestListItem.Id.ToString()) && p_DestListItem.Id > 0)
+                    if (isUploaded && !String.IsNullOrEmpty(p_DestListItem.Id.ToString()) && p_DestListItem.Id > 0)
                     {
                         List p_UpdatedList = this.LoadSpLsit(p_CContext, p_CContext.Web, p_DestList.Id.ToString());
                         p_url = new StringBuilder();
@@ -1185,7 +1181,7 @@ namespace SPWriter
                 }
                 else
                 {
-                    string destListId = this.m_ListInfoDictonary[(SourceSPListItem.m_ListID.m_SPlistUniqID as string)].m_ListID;
+                    string destListId = this.m_ListInfoDictonary[SourceSPListItem.m_ListID.m_SPlistUniqID].m_ListID;
                     if (SourceSPListItem.ListTemplateType == SP.SPTemplateType.GenericList)
                     {
                         string displayName = null;
@@ -1236,7 +1232,7 @@ namespace SPWriter
         internal string FillupInfoObjects(bool f_Iscreated, bool f_Isexists, ref ListMetaInfo f_ListInfo, ref SP.SPInfoClass f_objSpInfo, ClientContext f_CContext, SP.SPTemplateType p_Listtemplate, Folder f_DestFolder, string f_ParentID)
         {
             StringBuilder tempurl = new StringBuilder();
-            SpMediaUpload temp = new SpMediaUpload();
+            SpMediaUpload mediaUpload = new SpMediaUpload();
             try
             {
                 f_objSpInfo = new SP.SPInfoClass();
@@ -1282,7 +1278,7 @@ namespace SPWriter
                         f_ListInfo.m_TemplateType = (SP.SPTemplateType)m_DestList.BaseTemplate;
                         f_ListInfo.m_Title = m_DestList.Title;
                         //To keep destination fields in-memory while iterating / filling single list on multiple docs
-                        f_ListInfo.m_listFields = temp.GetListFields(f_CContext, m_DestList);
+                        f_ListInfo.m_listFields = mediaUpload.GetListFields(f_CContext, m_DestList);
                     }
                     f_ListInfo.m_WebUrl = f_CContext.Web.Url;
                     f_ListInfo.m_StrWebDocLibId = m_DefaultWebDocLib.Id.ToString();
@@ -1325,7 +1321,7 @@ namespace SPWriter
             SP.SPTemplateType destinationTemplateType = this.m_DestListTemplate;
             try
             {
-                this.m_CurrentProcessingListId = (SourceSPListItem.m_ListID.m_SPlistUniqID as string);
+                this.m_CurrentProcessingListId = SourceSPListItem.m_ListID.m_SPlistUniqID;
                 f_CContext = m_ClientContext;
                 this.m_SrcDTSeperator = SourceSPListItem.m_DateTimeSeperator;
                 this.m_SrcDTFormat = SourceSPListItem.m_DateTimeFormat;
@@ -1346,26 +1342,26 @@ namespace SPWriter
                 if (IsSucess && isCreated)
                 {
                     objInfo.m_IsWriteSucess = true;
-                    if (!(this.m_ListInfoDictonary.Keys.Contains((SourceSPListItem.m_ListID.m_SPlistUniqID as string))))
+                    if (!(this.m_ListInfoDictonary.Keys.Contains(SourceSPListItem.m_ListID.m_SPlistUniqID)))
                     {
-                        this.m_ListInfoDictonary.TryAdd((SourceSPListItem.m_ListID.m_SPlistUniqID as string), objLMeta);
+                        this.m_ListInfoDictonary.TryAdd(SourceSPListItem.m_ListID.m_SPlistUniqID, objLMeta);
                     }
                     else
                     {
-                        this.m_ListInfoDictonary[SourceSPListItem.m_ListID.m_SPlistUniqID as string] = objLMeta;
+                        this.m_ListInfoDictonary[SourceSPListItem.m_ListID.m_SPlistUniqID] = objLMeta;
                     }
                 }
                 else
                 {
                     objInfo.m_IsWriteSucess = false;
                 }
-                if (!(this.m_ListInfoDictonary.Keys.Contains((SourceSPListItem.m_ListID.m_SPlistUniqID as string))))
+                if (!(this.m_ListInfoDictonary.Keys.Contains(SourceSPListItem.m_ListID.m_SPlistUniqID)))
                 {
-                    this.m_ListInfoDictonary.TryAdd((SourceSPListItem.m_ListID.m_SPlistUniqID as string), objLMeta);
+                    this.m_ListInfoDictonary.TryAdd(SourceSPListItem.m_ListID.m_SPlistUniqID, objLMeta);
                 }
                 else
                 {
-                    this.m_ListInfoDictonary[SourceSPListItem.m_ListID.m_SPlistUniqID as string] = objLMeta;
+                    this.m_ListInfoDictonary[SourceSPListItem.m_ListID.m_SPlistUniqID] = objLMeta;
                 }
                 objInfo.m_SrcID = SourceSPListItem.m_ListID;
                 objInfo.m_SourceUrl = SourceSPListItem.m_UrlPath;

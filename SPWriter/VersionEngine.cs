@@ -194,7 +194,6 @@ namespace SPWriter
                         }
                         if (p_DestList != null)
                         {
-                            Guid id = p_DestList.Id;
                             objTempinfo.m_DestParentID = p_DestList.Id.ToString();
                         }
 
@@ -232,7 +231,6 @@ namespace SPWriter
                     }
                     if (p_DestList != null)
                     {
-                        Guid id = p_DestList.Id;
                         objTempinfo.m_DestParentID = p_DestList.Id.ToString();
                     }
 
@@ -253,7 +251,7 @@ namespace SPWriter
             try
             {
 
-                SpMediaUpload t = new SpMediaUpload();
+                SpMediaUpload mediaUpload = new SpMediaUpload();
 
                 Sucess = false;
 
@@ -289,7 +287,7 @@ namespace SPWriter
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Note)
                         {
-                            keyval.Value.m_value = t.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
+                            keyval.Value.m_value = mediaUpload.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
                             p_ListItem[m_TargetFieldName] = keyval.Value.m_value;
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Currency)
@@ -347,7 +345,7 @@ namespace SPWriter
             try
             {
 
-                SpMediaUpload t = new SpMediaUpload();
+                SpMediaUpload mediaUpload = new SpMediaUpload();
 
                 Sucess = false;
 
@@ -383,7 +381,7 @@ namespace SPWriter
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Note)
                         {
-                            keyval.Value.m_value = t.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
+                            keyval.Value.m_value = mediaUpload.GetNoteFieldMedia(keyval.Value.m_value, p_WriterContext, p_DefaultDocList, keyval.Value.m_ItemMediaDictionary);
                             p_ListItem[m_TargetFieldName] = keyval.Value.m_value;
                         }
                         else if (keyval.Value.m_FieldType == SPItemFieldType.Currency)
@@ -497,13 +495,13 @@ namespace SPWriter
                     using (MemoryStream ms = new MemoryStream())
                     {
                         ms.Seek(0, SeekOrigin.Begin);
-                        newFile.ContentStream = (System.IO.Stream)ms;
+                        newFile.ContentStream = ms;
                         newFile.Url = p_File.ServerRelativeUrl;
 
                         Microsoft.SharePoint.Client.File uploadFile = p_Folder.Files.Add(newFile);
                         try
                         {
-                            p_CCOntext.Load((Microsoft.SharePoint.Client.File)uploadFile);
+                            p_CCOntext.Load(uploadFile);
                             p_CCOntext.ExecuteQuery();
                         }
                         catch (Exception)

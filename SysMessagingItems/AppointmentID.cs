@@ -36,9 +36,7 @@ namespace TORTEZA.SysMessagingItems
 
         public string GetUniqueID()
         {
-            string strUniqueID = string.Empty;
-            strUniqueID = this.m_objFolderID.GetUniqueFolderID() + "_" + this.strCalendarID;
-            return strUniqueID;
+            return this.m_objFolderID.GetUniqueFolderID() + "_" + this.strCalendarID;
         }
 
         public static AppointmentID GetAppointmentIDObject(string p_strUniqueID)

@@ -183,62 +183,62 @@ namespace TORTEZA.SysMessagingItems
         public static AttachmentID GetAttachmentIDObject(string p_strUniqueID)
         {
             AttachmentID objAttachmentID = null;
-            char fc = '_';
-            string strAttachmentID = string.Empty;
-            string strAttachmentItemID = null;
+            char cSeparator = '_';
+            string strItemID = string.Empty;
+            string strItemIDAndType = null;
 
-            if (p_strUniqueID.Contains(fc.ToString()))
+            if (p_strUniqueID.Contains(cSeparator.ToString()))
             {
-                string[] strValues = p_strUniqueID.Split(fc);
+                string[] strValues = p_strUniqueID.Split(cSeparator);
                 if (strValues.Length == 7)
                 {
                     // type of the item the attachment belongs to
                     var strMsgType = strValues[(strValues.Length - 2)];
 
                     objAttachmentID = new AttachmentID();
-                    strAttachmentItemID = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(fc));
-                    strAttachmentID = strAttachmentItemID.Substring(0, strAttachmentItemID.LastIndexOf(fc));
+                    strItemIDAndType = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(cSeparator));
+                    strItemID = strItemIDAndType.Substring(0, strItemIDAndType.LastIndexOf(cSeparator));
 
-                    FolderID objFolderID = FolderID.GetFolderObject(strAttachmentItemID.Substring(0, strAttachmentID.LastIndexOf(fc)));
+                    FolderID objFolderID = FolderID.GetFolderObject(strItemIDAndType.Substring(0, strItemID.LastIndexOf(cSeparator)));
                     switch (Convert.ToInt32(strMsgType))
                     {
                         case (int)IPMClassType.NOTE:
-                            objAttachmentID.m_objItemID = MailID.GetMailIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = MailID.GetMailIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.NOTE;
                             break;
 
                         case (int)IPMClassType.CONTACT:
-                            objAttachmentID.m_objItemID = ContactID.GetContactIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = ContactID.GetContactIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.CONTACT;
                             break;
 
                         case (int)IPMClassType.APPOINTMENT:
-                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.APPOINTMENT;
                             break;
 
                         case (int)IPMClassType.MEETING:
-                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.MEETING;
                             break;
 
                         case (int)IPMClassType.JOURNAL:
-                            objAttachmentID.m_objItemID = JournalID.GetJournalIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = JournalID.GetJournalIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.JOURNAL;
                             break;
 
                         case (int)IPMClassType.STICKYNOTE:
-                            objAttachmentID.m_objItemID = NoteID.GetNoteIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = NoteID.GetNoteIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.STICKYNOTE;
                             break;
 
                         case (int)IPMClassType.TASK:
-                            objAttachmentID.m_objItemID = TaskID.GetTaskIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = TaskID.GetTaskIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.TASK;
                             break;
 
                         case (int)IPMClassType.DISTRIBUTIONLIST:
-                            objAttachmentID.m_objItemID = DistributionListID.GetDistributionIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = DistributionListID.GetDistributionIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.DISTRIBUTIONLIST;
                             break;
                     }
@@ -299,50 +299,50 @@ namespace TORTEZA.SysMessagingItems
         public static AttachmentID GetAttachmentIDObject_old(string p_strUniqueID)
         {
             AttachmentID objAttachmentID = null;
-            char fc = '_';
-            string strAttachmentID = string.Empty;
-            if (p_strUniqueID.Contains(fc.ToString()))
+            char cSeparator = '_';
+            string strItemID = string.Empty;
+            if (p_strUniqueID.Contains(cSeparator.ToString()))
             {
-                string[] strValues = p_strUniqueID.Split(fc);
+                string[] strValues = p_strUniqueID.Split(cSeparator);
                 if (strValues.Length == 6)
                 {
                     objAttachmentID = new AttachmentID();
-                    strAttachmentID = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(fc));
-                    FolderID objFolderID = FolderID.GetFolderObject(strAttachmentID.Substring(0, strAttachmentID.LastIndexOf(fc)));
+                    strItemID = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(cSeparator));
+                    FolderID objFolderID = FolderID.GetFolderObject(strItemID.Substring(0, strItemID.LastIndexOf(cSeparator)));
                     switch (objFolderID.m_FolderType)
                     {
                         case (int)FolderType.NOTE:
-                            objAttachmentID.m_objItemID = MailID.GetMailIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = MailID.GetMailIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.NOTE;
                             break;
 
                         case (int)FolderType.CONTACT:
-                            objAttachmentID.m_objItemID = ContactID.GetContactIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = ContactID.GetContactIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.CONTACT;
                             break;
 
                         case (int)FolderType.APPOINTMENT:
-                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = AppointmentID.GetAppointmentIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.APPOINTMENT;
                             break;
 
                         case (int)FolderType.JOURNAL:
-                            objAttachmentID.m_objItemID = JournalID.GetJournalIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = JournalID.GetJournalIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.JOURNAL;
                             break;
 
                         case (int)FolderType.STICKYNOTE:
-                            objAttachmentID.m_objItemID = NoteID.GetNoteIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = NoteID.GetNoteIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.STICKYNOTE;
                             break;
 
                         case (int)FolderType.TASK:
-                            objAttachmentID.m_objItemID = TaskID.GetTaskIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = TaskID.GetTaskIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.TASK;
                             break;
 
                         case (int)FolderType.DISTRIBUTIONLIST:
-                            objAttachmentID.m_objItemID = DistributionListID.GetDistributionIDObject(strAttachmentID);
+                            objAttachmentID.m_objItemID = DistributionListID.GetDistributionIDObject(strItemID);
                             objAttachmentID.m_objItemType = IPMClassType.DISTRIBUTIONLIST;
                             break;
                     }

@@ -36,9 +36,7 @@ namespace TORTEZA.SysMessagingItems
 
         public string GetUniqueID()
         {
-            string strUniqueID = string.Empty;
-            strUniqueID = this.m_objFolderID.GetUniqueFolderID() + "_" + this.strContactID;
-            return strUniqueID;
+            return this.m_objFolderID.GetUniqueFolderID() + "_" + this.strContactID;
         }
 
         public static ContactID GetContactIDObject(string p_strUniqueID)

@@ -37,7 +37,7 @@ namespace TORTEZA.SysMessagingItems
         public DistributionListID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strDistributionListID)
         {
             this.m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID);
-            this.m_objFolderID.m_FolderType = 8;
+            this.m_objFolderID.m_FolderType = (int)FolderType.DistributionList;
             this.m_strGenericID = this.strDistributionListID = p_strDistributionListID;
         }
         /// <summary>
@@ -57,26 +57,23 @@ namespace TORTEZA.SysMessagingItems
 
         public string GetUniqueID()
         {
-            string strId = string.Empty;
-            strId = this.m_objFolderID.GetUniqueFolderID() + "_"+this.strDistributionListID;
-
-            return strId;
+            return this.m_objFolderID.GetUniqueFolderID() + "_"+this.strDistributionListID;
         }
 
         public static DistributionListID GetDistributionIDObject(string p_strUniqueID)
         {
            DistributionListID objDistributionListID = null;
             string _delimeter = "_";
-            string _strFources = String.Empty;
+            string strFolderID = String.Empty;
 
-            if (p_strUniqueID.Contains(_delimeter.ToString()))
+            if (p_strUniqueID.Contains(_delimeter))
             {
                 string[] strParameters = p_strUniqueID.Split(new char[] { _delimeter[0] });
                 if (strParameters.Length == 5)
                 {
                     objDistributionListID = new DistributionListID();
-                    _strFources = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(_delimeter[0]));
-                    objDistributionListID.m_objFolderID = FolderID.GetFolderObject(_strFources);
+                    strFolderID = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(_delimeter[0]));
+                    objDistributionListID.m_objFolderID = FolderID.GetFolderObject(strFolderID);
                     objDistributionListID.m_strGenericID = objDistributionListID.strDistributionListID = strParameters[strParameters.Length - 1];
                 }
             }

@@ -41,7 +41,7 @@ namespace TORTEZA.SysMessagingItems
         public DocumentID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strDocID)
         {
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID);
-            m_objFolderID.m_FolderType = 10;
+            m_objFolderID.m_FolderType = (int)FolderType.Document;
             m_strGenericID = m_strDocumentID = p_strDocID;
         }
 
@@ -82,7 +82,6 @@ namespace TORTEZA.SysMessagingItems
 
             //_ = delimiter.
             char _delimeter = '_';
-            string _strFources = String.Empty;
             if (p_strUniqueID.Contains(_delimeter.ToString()))
             {
                 string[] strParameters = p_strUniqueID.Split(new char[] { _delimeter });
@@ -148,7 +147,6 @@ namespace TORTEZA.SysMessagingItems
 
             //_ = delimiter.
             char _delimeter = '_';
-            string _strFources = String.Empty;
             if (p_strUniqueID.Contains(_delimeter.ToString()))
             {
                 string[] strParameters = p_strUniqueID.Split(new char[] { _delimeter });
@@ -156,7 +154,7 @@ namespace TORTEZA.SysMessagingItems
                 {
                     objDocId = new DocumentID();
                     objDocId.m_objFolderID = new FolderID(strParameters[0], "", strParameters[1]);
-                    objDocId.m_objFolderID.m_FolderType = 10;
+                    objDocId.m_objFolderID.m_FolderType = (int)FolderType.Document;
                     objDocId.m_strGenericID = objDocId.m_strDocumentID = strParameters[strParameters.Length - 1];
                 }
             }

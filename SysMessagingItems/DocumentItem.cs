@@ -49,7 +49,7 @@ namespace TORTEZA.SysMessagingItems
         /// Category of document
         /// </summary>
         private string m_category;
-        private ProeprtyData dw;
+        private ProeprtyData m_PropertyData;
         #endregion
 
         #region Property
@@ -119,8 +119,8 @@ namespace TORTEZA.SysMessagingItems
 
         public ProeprtyData Propertydata
         {
-            get { return dw; }
-            set { dw = value; }
+            get { return m_PropertyData; }
+            set { m_PropertyData = value; }
         }
         #endregion
 
@@ -149,7 +149,7 @@ namespace TORTEZA.SysMessagingItems
                     this.m_TagList = _sourceObj.m_TagList == null ? null : new List<string>(_sourceObj.m_TagList);
                     this.m_category = _sourceObj.m_category;
                     this.m_IsMarkAsPrivilage = _sourceObj.m_IsMarkAsPrivilage;
-                    this.dw = _sourceObj.dw;
+                    this.m_PropertyData = _sourceObj.m_PropertyData;
                     this.m_MetaDataProperties = new MetaDataProperties();
                     this.m_MetaDataProperties.Clone(_sourceObj.m_MetaDataProperties);
                     return true;

@@ -14,9 +14,9 @@ namespace TORTEZA.SysMessagingItems
 		public object		m_FolderReaderProp;
 		public bool			m_isSystemFolder;
 		private int m_FolderItemCount;
-		private ProeprtyData jo;
+		private ProeprtyData m_PropertyData;
 
-		public ProeprtyData Propertydata {get { return jo; } set { jo = value; }}
+		public ProeprtyData Propertydata {get { return m_PropertyData; } set { m_PropertyData = value; }}
 		public Folder()										
 		{
 			m_FolderItemCount	= -1;

@@ -28,12 +28,12 @@ namespace TORTEZA.SysMessagingItems
 			m_objMailboxId = new MailboxID(p_strReaderID, p_strMailboxID);
 			m_strFolderID = p_strFolderID;
 		}
-		public FolderID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, FolderType p_strFolderType) 
+		public FolderID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, FolderType p_objFolderType) 
 		{
 			m_FolderType = (int)FolderType.Mail;		
 			m_objMailboxId = new MailboxID(p_strReaderID, p_strMailboxID);
 			m_strFolderID = p_strFolderID;
-			m_FolderType = (int)p_strFolderType;
+			m_FolderType = (int)p_objFolderType;
 		}
 
 		public FolderID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strUniqueFolderID)
@@ -128,8 +128,8 @@ namespace TORTEZA.SysMessagingItems
 					if (p_arraystrUniqueId.Length == 5)
 					{
 						strfolderID = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(p_charDelimiter));
-						int iFolderId = Convert.ToInt32(strfolderID.Substring(strfolderID.LastIndexOf(p_charDelimiter) + 1));
-						switch (iFolderId)
+						int iFolderType = Convert.ToInt32(strfolderID.Substring(strfolderID.LastIndexOf(p_charDelimiter) + 1));
+						switch (iFolderType)
 						{
 							case (int)FolderType.None:
 								break;

@@ -3,11 +3,6 @@ using System.Text;
 using System.Security.Permissions;
 using System.Runtime.CompilerServices;
 using System.Drawing.Imaging;
-using Diag = System.Diagnostics;
-using Excep = System.Exception;
-using Sys = System.Object;
-using Str = System.String;
-using LogMgr = TORTEZA.Logger.clsFileLog;
 
 
 namespace TORTEZA.SysMessagingItems
@@ -87,7 +82,7 @@ namespace TORTEZA.SysMessagingItems
                         {
                             objImageItem.Created = objImageItem.DateTime;
                         }
-                        catch (Excep ex)
+                        catch (Exception ex)
                         {
                             m_objLogFile.LogError(CLASS_NAME, "SetAsciiPropertyValue", ex);
                         }
@@ -156,7 +151,7 @@ namespace TORTEZA.SysMessagingItems
                                                 
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "SetAsciiPropertyValue", ex);
             }
@@ -214,7 +209,7 @@ namespace TORTEZA.SysMessagingItems
                         break;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GPSDestDistanceRef", ex);
             }
@@ -241,7 +236,7 @@ namespace TORTEZA.SysMessagingItems
                         break;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GetGPSTrackRef", ex);
             }
@@ -267,7 +262,7 @@ namespace TORTEZA.SysMessagingItems
                         break;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GetGPSDestBearingRef", ex);
             }
@@ -293,7 +288,7 @@ namespace TORTEZA.SysMessagingItems
                         break;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GetGPSImageDirectionRef", ex);
             }
@@ -322,7 +317,7 @@ namespace TORTEZA.SysMessagingItems
                         break;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GetGPSSpeedRef", ex);
             }
@@ -348,7 +343,7 @@ namespace TORTEZA.SysMessagingItems
                         break;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GetGPSMeasureMode", ex);
             }
@@ -373,7 +368,7 @@ namespace TORTEZA.SysMessagingItems
                     sRet = Uncalibrated;
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "GetColorSpaceString", ex);
             }
@@ -561,7 +556,7 @@ namespace TORTEZA.SysMessagingItems
 
                 }
             }
-            catch (Excep ex)
+            catch (Exception ex)
             {
                 m_objLogFile.LogError(CLASS_NAME, "SetInt16PropertyValue", ex);
             }

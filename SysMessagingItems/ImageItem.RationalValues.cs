@@ -208,7 +208,7 @@ namespace TORTEZA.SysMessagingItems
 
                 sLat = sLat + " " + ((double)unLatMinutes / (double)unLatDenomMinutes).ToString() + "' " + ((double)unLatSeconds / (double)unLatDenomSeconds).ToString();
 
-                if (sLat.ToString() == NAN)
+                if (sLat == NAN)
                     sLat = "0";
             }
             catch (Exception expErr)
@@ -240,14 +240,14 @@ namespace TORTEZA.SysMessagingItems
 
         private string GetShutterSpeed(byte[] ShutterBytes)
         {
-            string strShutterBytes = null;
+            string strShutterSpeed = null;
             try
             {
-                int unShutter = BitConverter.ToInt32(ShutterBytes, 0);
-                int unShutterSpeedDivisor = BitConverter.ToInt32(ShutterBytes, 4);
+                int iShutter = BitConverter.ToInt32(ShutterBytes, 0);
+                int iShutterSpeedDivisor = BitConverter.ToInt32(ShutterBytes, 4);
 
-                strShutterBytes = (unShutter / (double)unShutterSpeedDivisor).ToString();
-                strShutterBytes = "AV = " + strShutterBytes + " APEX";
+                strShutterSpeed = (iShutter / (double)iShutterSpeedDivisor).ToString();
+                strShutterSpeed = "AV = " + strShutterSpeed + " APEX";
             }
             catch (Exception expErr)
             {
@@ -257,7 +257,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 ShutterBytes = null;
             }
-            return strShutterBytes;
+            return strShutterSpeed;
         }
 
         private string GetBeamCandlePowerSeconds(byte[] bytes)
@@ -348,13 +348,13 @@ namespace TORTEZA.SysMessagingItems
 
         private string GetGPSDestBearing(byte[] bytes)
         {
-            string strGpsTrack = null;
+            string strGpsDestBearing = null;
             try
             {
-                uint unGpsTrack = BitConverter.ToUInt32(bytes, 0);
+                uint unGpsDestBearing = BitConverter.ToUInt32(bytes, 0);
                 uint unGpsDenom = BitConverter.ToUInt32(bytes, 4);
 
-                strGpsTrack = unGpsTrack + " / " + unGpsDenom;
+                strGpsDestBearing = unGpsDestBearing + " / " + unGpsDenom;
             }
             catch (Exception expErr)
             {
@@ -364,18 +364,18 @@ namespace TORTEZA.SysMessagingItems
             {
                 bytes = null;
             }
-            return strGpsTrack;
+            return strGpsDestBearing;
         }
 
         private string GetGPSImgDirection(byte[] bytes)
         {
-            string strGpsTrack = null;
+            string strGpsImgDirection = null;
             try
             {
-                uint unGpsTrack = BitConverter.ToUInt32(bytes, 0);
+                uint unGpsImgDirection = BitConverter.ToUInt32(bytes, 0);
                 uint unGpsDenom = BitConverter.ToUInt32(bytes, 4);
 
-                strGpsTrack = unGpsTrack + " / " + unGpsDenom;
+                strGpsImgDirection = unGpsImgDirection + " / " + unGpsDenom;
             }
             catch (Exception expErr)
             {
@@ -385,7 +385,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 bytes = null;
             }
-            return strGpsTrack;
+            return strGpsImgDirection;
         }
         private string GetGPSTrack(byte[] bytes)
         {
@@ -430,10 +430,10 @@ namespace TORTEZA.SysMessagingItems
             string strGpsDOP = null;
             try
             {
-                uint texpGpsDOP = BitConverter.ToUInt32(bytes, 0);
+                uint unGpsDOP = BitConverter.ToUInt32(bytes, 0);
                 uint unGpsDenom = BitConverter.ToUInt32(bytes, 4);
 
-                strGpsDOP = texpGpsDOP + " / " + unGpsDenom;
+                strGpsDOP = unGpsDOP + " / " + unGpsDenom;
             }
             catch (Exception expErr)
             {
@@ -448,9 +448,7 @@ namespace TORTEZA.SysMessagingItems
 
         private string GetGPSTimeStamp(byte[] bytes)
         {
-            string strGpsTime = null;
-            strGpsTime = (BitConverter.ToUInt32(bytes, 0) / (double)BitConverter.ToUInt32(bytes, 4)) + ":" + (BitConverter.ToUInt32(bytes, 8) / (double)BitConverter.ToUInt32(bytes, 12)) + ":" + (BitConverter.ToUInt32(bytes, 16) / (double)BitConverter.ToUInt32(bytes, 20));
-            return strGpsTime;
+            return (BitConverter.ToUInt32(bytes, 0) / (double)BitConverter.ToUInt32(bytes, 4)) + ":" + (BitConverter.ToUInt32(bytes, 8) / (double)BitConverter.ToUInt32(bytes, 12)) + ":" + (BitConverter.ToUInt32(bytes, 16) / (double)BitConverter.ToUInt32(bytes, 20));
         }
 
         private string GetGPSAltitude(byte[] bytes)
@@ -490,7 +488,7 @@ namespace TORTEZA.SysMessagingItems
 
                 sLong = sLong + " " + ((double)unLongMinutes / (double)unLongDenomMinutes).ToString() + "' " + ((double)unLongSeconds / (double)unLongDenomSeconds).ToString();
 
-                if (sLong.ToString() == NAN)
+                if (sLong == NAN)
                     sLong = "0";
             }
             catch (Exception expErr)
@@ -521,7 +519,7 @@ namespace TORTEZA.SysMessagingItems
 
                 sLat = sLat + " " + ((double)unLatMinutes / (double)unLatDenomMinutes).ToString() + "' " + ((double)unLatSeconds / (double)unLatDenomSeconds).ToString();
 
-                if (sLat.ToString() == NAN)
+                if (sLat == NAN)
                     sLat = "0";
             }
             catch (Exception expErr)
@@ -579,9 +577,9 @@ namespace TORTEZA.SysMessagingItems
             string strExposureBias = null;
             try
             {
-                int unexposureBiasValue = BitConverter.ToInt32(exposureBias, 0);
-                int unexposureBiasValueDivisor = BitConverter.ToInt32(exposureBias, 4);
-                strExposureBias = unexposureBiasValue + " / " + unexposureBiasValueDivisor;
+                int iExposureBiasValue = BitConverter.ToInt32(exposureBias, 0);
+                int iExposureBiasValueDivisor = BitConverter.ToInt32(exposureBias, 4);
+                strExposureBias = iExposureBiasValue + " / " + iExposureBiasValueDivisor;
             }
             catch (Exception expErr)
             {
@@ -594,9 +592,9 @@ namespace TORTEZA.SysMessagingItems
             string strBrightness = null;
             try
             {
-                int unbrightnessValue = BitConverter.ToInt32(brightnessBytes, 0);
-                int unbrightnessValueDivisor = BitConverter.ToInt32(brightnessBytes, 4);
-                strBrightness = unbrightnessValue + " / " + unbrightnessValueDivisor;
+                int iBrightnessValue = BitConverter.ToInt32(brightnessBytes, 0);
+                int iBrightnessValueDivisor = BitConverter.ToInt32(brightnessBytes, 4);
+                strBrightness = iBrightnessValue + " / " + iBrightnessValueDivisor;
             }
             catch (Exception expErr)
             {

@@ -719,15 +719,15 @@ namespace TORTEZA.SysMessagingItems
         /// Get Exposure Program
         /// This is an optional property but the code will work if this data does not exist on the image
         /// </summary>
-        /// <param name="GetExposureProgram">Exposure Program</param>
+        /// <param name="exposureProgram">Exposure Program</param>
         /// <returns>Exposure Program</returns>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private string GetExposureProgramString(string GetExposureProgram)
+        private string GetExposureProgramString(string exposureProgram)
         {
-            String String_Res = GetExposureProgram.ToString();
+            String String_Res = exposureProgram;
             try
             {
-                switch (GetExposureProgram)
+                switch (exposureProgram)
                 {
                     case "0":
                         String_Res = NOT_DEFINED;
@@ -777,7 +777,7 @@ namespace TORTEZA.SysMessagingItems
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetYCbCrPositioningString(string YCbCrPositioning)
         {
-            String String_Res = YCbCrPositioning.ToString();
+            String String_Res = YCbCrPositioning;
             try
             {
                 switch (YCbCrPositioning)
@@ -806,7 +806,7 @@ namespace TORTEZA.SysMessagingItems
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetMeteringModeString(string MeteringNum)
         {
-            String String_Res = MeteringNum.ToString();
+            String String_Res = MeteringNum;
             try
             {
                 switch (MeteringNum)
@@ -906,7 +906,6 @@ namespace TORTEZA.SysMessagingItems
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetUndefinedProperValue(PropertyItem PropertyItem, ref ImageItem objImageItem)
         {
-            var get = PropertyItem.Value;
             byte[] arrByte = PropertyItem.Value;
 
             try

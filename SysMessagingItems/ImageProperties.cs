@@ -12,13 +12,13 @@ namespace TORTEZA.SysMessagingItems
     [Serializable]
     public class ImageProperties : MetaDataProperties
     {
-        private int k;
-        private int l;
-        private int m;
-        private DateTime n;
-        private float p;
-        private float q;
-        private float r;
+        private int _width;
+        private int _height;
+        private int _bitDepth;
+        private DateTime _dateTaken;
+        private float _horizontalResolution;
+        private float _verticalResolution;
+        private float _resolution;
 
         #region Constructor
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -33,12 +33,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return k;
+                return _width;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                k = value;
+                _width = value;
             }
         }
 
@@ -47,12 +47,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return l;
+                return _height;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                l = value;
+                _height = value;
             }
         }
 
@@ -61,12 +61,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return m;
+                return _bitDepth;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                m = value;
+                _bitDepth = value;
             }
         }
 
@@ -75,12 +75,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return n;
+                return _dateTaken;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                n = value;
+                _dateTaken = value;
             }
         }
 
@@ -89,12 +89,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return p;
+                return _horizontalResolution;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                p = value;
+                _horizontalResolution = value;
             }
         }
 
@@ -103,12 +103,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return q;
+                return _verticalResolution;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                q = value;
+                _verticalResolution = value;
             }
         }
 
@@ -117,12 +117,12 @@ namespace TORTEZA.SysMessagingItems
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return r;
+                return _resolution;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                r = value;
+                _resolution = value;
             }
         }
         #endregion Properties
@@ -136,29 +136,29 @@ namespace TORTEZA.SysMessagingItems
             {
                 if (p_MetaDataProperties is ImageProperties)
                 {
-                    ImageProperties _Templated_p_ImagePropTemplated = p_MetaDataProperties as ImageProperties;
+                    ImageProperties l_ImageProperties = p_MetaDataProperties as ImageProperties;
 
-                    this.Extension                  = _Templated_p_ImagePropTemplated.Extension;
-                    this.FileName                   = _Templated_p_ImagePropTemplated.FileName;
-                    this.IsHidden                   = _Templated_p_ImagePropTemplated.IsHidden;
-                    this.IsReadOnly                 = _Templated_p_ImagePropTemplated.IsReadOnly;
-                    this.LastAccessTimeDate         = _Templated_p_ImagePropTemplated.LastAccessTimeDate;
-                    this.LastModifiedDate           = _Templated_p_ImagePropTemplated.LastModifiedDate;
-                    this.m_ExtraProperty            = new Dictionary<string, string>(_Templated_p_ImagePropTemplated.m_ExtraProperty);
-                    this.Size                       = _Templated_p_ImagePropTemplated.Size;
-                    this.Attributes                 = _Templated_p_ImagePropTemplated.Attributes;
-                    this.AttchmentType              = _Templated_p_ImagePropTemplated.AttchmentType;
-                    this.CreationDate               = _Templated_p_ImagePropTemplated.CreationDate;
-                    this.Width                      = _Templated_p_ImagePropTemplated.Width;
-                    this.Height                     = _Templated_p_ImagePropTemplated.Height;
-                    this.BitDepth                   = _Templated_p_ImagePropTemplated.BitDepth;
-                    this.DateTaken                  = _Templated_p_ImagePropTemplated.DateTaken;
-                    this.HorizontalResolution       = _Templated_p_ImagePropTemplated.HorizontalResolution;
-                    this.VerticalResolution         = _Templated_p_ImagePropTemplated.VerticalResolution;
-                    this.Resolution                 = _Templated_p_ImagePropTemplated.Resolution;
-                    this.FileAttributes             = _Templated_p_ImagePropTemplated.FileAttributes;
-                    this.Type                       = _Templated_p_ImagePropTemplated.Type;
-                    this.IsArchive                  = _Templated_p_ImagePropTemplated.IsArchive;
+                    this.Extension                  = l_ImageProperties.Extension;
+                    this.FileName                   = l_ImageProperties.FileName;
+                    this.IsHidden                   = l_ImageProperties.IsHidden;
+                    this.IsReadOnly                 = l_ImageProperties.IsReadOnly;
+                    this.LastAccessTimeDate         = l_ImageProperties.LastAccessTimeDate;
+                    this.LastModifiedDate           = l_ImageProperties.LastModifiedDate;
+                    this.m_ExtraProperty            = new Dictionary<string, string>(l_ImageProperties.m_ExtraProperty);
+                    this.Size                       = l_ImageProperties.Size;
+                    this.Attributes                 = l_ImageProperties.Attributes;
+                    this.AttchmentType              = l_ImageProperties.AttchmentType;
+                    this.CreationDate               = l_ImageProperties.CreationDate;
+                    this.Width                      = l_ImageProperties.Width;
+                    this.Height                     = l_ImageProperties.Height;
+                    this.BitDepth                   = l_ImageProperties.BitDepth;
+                    this.DateTaken                  = l_ImageProperties.DateTaken;
+                    this.HorizontalResolution       = l_ImageProperties.HorizontalResolution;
+                    this.VerticalResolution         = l_ImageProperties.VerticalResolution;
+                    this.Resolution                 = l_ImageProperties.Resolution;
+                    this.FileAttributes             = l_ImageProperties.FileAttributes;
+                    this.Type                       = l_ImageProperties.Type;
+                    this.IsArchive                  = l_ImageProperties.IsArchive;
                 }
                 else
                     throw new Exception("metaDataProperties type is not matching.");

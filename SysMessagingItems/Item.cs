@@ -41,23 +41,21 @@ namespace TORTEZA.SysMessagingItems
         }
         public string GetUniqueID()
         {
-            string strUniqueID = string.Empty;
-            strUniqueID = m_objFolderID.GetUniqueFolderID() + "_" + this.strNoteID;
-            return strUniqueID;
+            return m_objFolderID.GetUniqueFolderID() + "_" + this.strNoteID;
         }
 
         public static NoteID GetNoteIDObject(string p_strUniqueID)
         {
             NoteID objNote = null;
-            char m_chrSeparator = '_';
+            char chrSeparator = '_';
             string strTemp = string.Empty;
-            if (p_strUniqueID.Contains(m_chrSeparator.ToString()))
+            if (p_strUniqueID.Contains(chrSeparator.ToString()))
             {
-                string[] strArr = p_strUniqueID.Split(new char[] { m_chrSeparator }, StringSplitOptions.None);
+                string[] strArr = p_strUniqueID.Split(new char[] { chrSeparator }, StringSplitOptions.None);
                 if (strArr.Length == 5)
                 {
                     objNote = new NoteID();
-                    strTemp = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(m_chrSeparator));
+                    strTemp = p_strUniqueID.Substring(0, p_strUniqueID.LastIndexOf(chrSeparator));
                     objNote.m_objFolderID = FolderID.GetFolderObject(strTemp);
                     //following line modified to initialize m_strGenericID member
                     objNote.m_strGenericID = objNote.strNoteID = strArr[strArr.Length - 1];

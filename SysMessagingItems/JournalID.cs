@@ -32,9 +32,7 @@ namespace TORTEZA.SysMessagingItems
 		}
 		public string GetUniqueID()
 		{
-			string p_strUniqueID	= string.Empty;
-			p_strUniqueID = m_objFolderID.GetUniqueFolderID()+"_"+strJournalID;
-			return p_strUniqueID;
+			return m_objFolderID.GetUniqueFolderID()+"_"+strJournalID;
 		}
 		public static JournalID GetJournalIDObject(string p_strUniqueID)
 		{

@@ -808,7 +808,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 JournalItem item = (JournalItem)source;
                 if (item == null) return false;
-                m_objIPMClassType = ((JournalItem)(source)).m_objIPMClassType;
+                m_objIPMClassType = item.m_objIPMClassType;
                 m_Journal_ID = item.Journal_ID;
                 m__Reserved4 = item._Reserved4;
                 m__Reserved5 = item._Reserved5;

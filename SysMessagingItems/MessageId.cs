@@ -59,12 +59,12 @@ namespace TORTEZA.SysMessagingItems
         /// <param name="p_strMailboxID"></param>
         /// <param name="p_strFolderID"></param>
         /// <param name="p_strFolderPath"></param>
-        /// <param name="p_strFolderType"></param>
-        public MessageId(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strFolderPath, FolderType p_strFolderType)
+        /// <param name="p_objFolderType"></param>
+        public MessageId(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strFolderPath, FolderType p_objFolderType)
         {
             m_objMailboxId = new MailboxID(p_strReaderID, p_strMailboxID);
             m_strFolderID = p_strFolderID;
-            m_FolderType = (int)p_strFolderType;
+            m_FolderType = (int)p_objFolderType;
             m_strFolderPath = p_strFolderPath;
         }
 

@@ -32,9 +32,7 @@ namespace TORTEZA.SysMessagingItems
 		}
 		public string GetUniqueID()
 		{
-			string p_strUniqueID	= string.Empty;
-			p_strUniqueID = m_objFolderID.GetUniqueFolderID()+"_"+strTaskID;
-			return p_strUniqueID;
+			return m_objFolderID.GetUniqueFolderID()+"_"+strTaskID;
 		}
 		public static TaskID GetTaskIDObject(string p_strUniqueID)
 		{

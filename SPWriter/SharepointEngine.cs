@@ -1387,7 +1387,6 @@ namespace SPWriter
                 m_IsAddingNewList = false;
                 this.m_CurrentProcessingListId = null;
             }
-            this.m_CurrentProcessingListId = null;
             return IsSucess;
         }
         internal void SendListInfoEvent(SP.SPTemplateType p_template, string p_DestUniqID, string p_DestUrl, bool IsSucess, string p_SrcUniqId, string p_SrcUrl, string p_SrcparentUrl)

@@ -70,7 +70,6 @@ namespace TORTEZA.SharepointScanner
                 if (m_ObjChkConnection.InternetConnectionCheck() == false)
                 {
                     COMMON.m_LastErrorCode = LastErrorCode.NetworkNotAvaliable;
-                    return null;
                 }
                 return null;
             }

@@ -28,7 +28,6 @@ namespace TORTEZA.SysMessagingItems
         public DocumentID(DocumentID p_objDocumentID)
         {
             this.m_objFolderID = new FolderID(p_objDocumentID.m_objFolderID);
-            this.m_objFolderID.m_FolderType = p_objDocumentID.m_objFolderID.m_FolderType;
             this.m_strGenericID = this.m_strDocumentID = p_objDocumentID.m_strDocumentID;
         }
         /// <summary>

@@ -1667,7 +1667,7 @@ namespace TORTEZA.SysMessagingItems
                 m_AllDayEvent = objSource.AllDayEvent;
                 m_AlternateRecipientAllowed = objSource.AlternateRecipientAllowed;
                 if (objSource.m_Attachments != null)
-                    Attachments = (ArrayList)objSource.m_Attachments.Clone();
+                    Attachments = new Attachment().CloneAttachments(objSource.m_Attachments);
                 m_AutoForwarded = objSource.AutoForwarded;
                 m_BCC = objSource.BCC;
                 m_BillingInformation = objSource.BillingInformation;
@@ -1707,7 +1707,8 @@ namespace TORTEZA.SysMessagingItems
                 m_IsOnlineMeeting = objSource.IsOnlineMeeting;
                 m_IsPrivate = objSource.IsPrivate;
                 m_IsRecurring = objSource.IsRecurring;
-                m_objRecurrence = objSource.m_objRecurrence;
+                if (objSource.m_objRecurrence != null)
+                    m_objRecurrence = objSource.m_objRecurrence.Clone();
                 m_LastModificationTime = objSource.LastModificationTime;
                 m_Location = objSource.Location;
                 m_MeetingStatus = objSource.MeetingStatus;

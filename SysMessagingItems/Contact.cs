@@ -1972,7 +1972,7 @@ namespace TORTEZA.SysMessagingItems
                 m_objIPMClassType = objContactItem.m_objIPMClassType;
                 if (objContactItem.m_Attachments != null)
                 {
-                    m_Attachments = (ArrayList)objContactItem.m_Attachments.Clone();
+                    m_Attachments = new Attachment().CloneAttachments(objContactItem.m_Attachments);
                 }
                 m_AutoForwarded = objContactItem.AutoForwarded;
                 m_BCC = objContactItem.BCC;

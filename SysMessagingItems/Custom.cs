@@ -27,6 +27,11 @@ namespace TORTEZA.SysMessagingItems
 			set {m_intDuration = value;}
 		}
 		
+		public Custom Clone()
+		{
+			return (Custom)MemberwiseClone();
+		}
+
 		#region Dispose
 
 		public void Dispose()

@@ -1542,7 +1542,7 @@ namespace TORTEZA.SysMessagingItems
 				this.m_AlternateRecipientAllowed = distListItem.AlternateRecipientAllowed;
 				if (distListItem.m_Attachments != null)
 				{
-					this.m_Attachments = (ArrayList)distListItem.m_Attachments.Clone();
+					this.m_Attachments = new Attachment().CloneAttachments(distListItem.m_Attachments);
 				}
 				this.m_AutoForwarded = distListItem.AutoForwarded;
 				this.m_BCC = distListItem.BCC;

@@ -161,6 +161,25 @@ namespace TORTEZA.SysMessagingItems
             set { m_RecurrencePattern = value; }
         }
 
+        /// <summary>
+        /// Copies the recurrence and its patterns, as Dispose clears them
+        /// </summary>
+        public Recurrence Clone()
+        {
+            Recurrence objCopy = (Recurrence)MemberwiseClone();
+            if (m_objDaily != null)
+                objCopy.m_objDaily = m_objDaily.Clone();
+            if (m_objWeekly != null)
+                objCopy.m_objWeekly = m_objWeekly.Clone();
+            if (m_objMonthly != null)
+                objCopy.m_objMonthly = m_objMonthly.Clone();
+            if (m_objYearly != null)
+                objCopy.m_objYearly = m_objYearly.Clone();
+            if (m_objCustom != null)
+                objCopy.m_objCustom = m_objCustom.Clone();
+            return objCopy;
+        }
+
         #region IDisposable Members
         public void Dispose()
         {
@@ -276,6 +295,11 @@ namespace TORTEZA.SysMessagingItems
         }
 
 
+        public Daily Clone()
+        {
+            return (Daily)MemberwiseClone();
+        }
+
         #region IDisposable Members
         public void Dispose()
         {
@@ -363,6 +387,11 @@ namespace TORTEZA.SysMessagingItems
         }
 
 
+
+        public Weekly Clone()
+        {
+            return (Weekly)MemberwiseClone();
+        }
 
         #region IDisposable Members
         public void Dispose()
@@ -486,6 +515,11 @@ namespace TORTEZA.SysMessagingItems
 
 
 
+        public Monthly Clone()
+        {
+            return (Monthly)MemberwiseClone();
+        }
+
         #region IDisposable Members
 
         public void Dispose()
@@ -602,6 +636,11 @@ namespace TORTEZA.SysMessagingItems
         {
             get { return m_bRegenerateNewTask; }
             set { m_bRegenerateNewTask = value; }
+        }
+
+        public Yearly Clone()
+        {
+            return (Yearly)MemberwiseClone();
         }
 
         #region IDisposable Members

@@ -815,7 +815,7 @@ namespace TORTEZA.SysMessagingItems
                 m_AlternateRecipientAllowed = item.AlternateRecipientAllowed;
                 if (item.m_Attachments != null)
                 {
-                    m_Attachments = (System.Collections.ArrayList)item.m_Attachments.Clone();
+                    m_Attachments = new Attachment().CloneAttachments(item.m_Attachments);
                 }
                 m_AutoForwarded = item.AutoForwarded;
                 m_BCC = item.BCC;

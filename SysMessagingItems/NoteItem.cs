@@ -339,7 +339,7 @@ namespace TORTEZA.SysMessagingItems
                 this.m__Reserved4 = item._Reserved4;
                 this.m__Reserved5 = item._Reserved5;
                 this.m_AlternateRecipientAllowed = item.AlternateRecipientAllowed;
-                if (item.m_Attachments != null) { this.m_Attachments = (System.Collections.ArrayList)item.m_Attachments.Clone(); }
+                if (item.m_Attachments != null) { this.m_Attachments = new Attachment().CloneAttachments(item.m_Attachments); }
                 this.m_AutoForwarded = item.AutoForwarded;
                 this.m_BCC = item.BCC;
                 this.m_BillingInformation = item.BillingInformation;

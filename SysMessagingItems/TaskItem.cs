@@ -135,12 +135,15 @@ namespace TORTEZA.SysMessagingItems
                 this.m_Task_ID = item.Task_ID;
                 this.m__Reserved4 = item._Reserved4;
                 this.m__Reserved5 = item._Reserved5;
-                this.m_objRecurrence = item.ObjectRecurrence;
+                if (item.ObjectRecurrence != null)
+                {
+                    this.m_objRecurrence = item.ObjectRecurrence.Clone();
+                }
                 this.m_ActualWork = item.ActualWork;
                 this.m_AlternateRecipientAllowed = item.AlternateRecipientAllowed;
                 if (item.m_Attachments != null)
                 {
-                    this.m_Attachments = (ArrayList) item.m_Attachments.Clone();
+                    this.m_Attachments = new Attachment().CloneAttachments(item.m_Attachments);
                 }
                 this.m_AutoForwarded = item.AutoForwarded;
                 this.m_BCC = item.BCC;

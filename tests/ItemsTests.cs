@@ -239,6 +239,20 @@ namespace Tests
                 Assert.True(Equals(prop.GetValue(Decoded.Value, null), prop.GetValue(copy, null)), prop.Name);
         }
 
+        [Fact]
+        public void Clone_of_an_appointment_keeps_its_recurrence_and_attachments_when_the_source_is_disposed()
+        {
+            var source = new AppointmentItem();
+            source.RecurrenceObject = new Recurrence { RepeatDates = "2024-02-10", WeeklyRecurrence = new Weekly { WeekDays = "Mon" } };
+            source.Attachments = new System.Collections.ArrayList { new Attachment { FileName = "plan.txt" } };
+            var copy = new AppointmentItem();
+            Assert.True(copy.Clone(source));
+            source.Dispose();
+            Assert.Equal("2024-02-10", copy.RecurrenceObject.RepeatDates);
+            Assert.Equal("Mon", copy.RecurrenceObject.WeeklyRecurrence.WeekDays);
+            Assert.Equal("plan.txt", ((Attachment)copy.Attachments[0]).FileName);
+        }
+
         #endregion
     }
 }

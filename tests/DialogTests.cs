@@ -229,8 +229,8 @@ namespace Tests
             File.Delete(PrerequisiteFile);
             try
             {
-                List<string> lstRows = CheckPrerequisite(new Requisite { Outlook = true, Redemption = true, Novell = true, AccessToFileSystem = true, FrameWork35 = true }, true);
-                Assert.Equal(new[] { "Outlook: FALSE", "Outlook Component: FALSE", "Novell Installed: FALSE", "Access To File System: TRUE", ".Net Framework 3.5: FALSE",
+                List<string> lstRows = CheckPrerequisite(new Requisite { Outlook = true, Novell = true, AccessToFileSystem = true, FrameWork35 = true }, true);
+                Assert.Equal(new[] { "Outlook: FALSE", "Novell Installed: FALSE", "Access To File System: TRUE", ".Net Framework 3.5: FALSE",
                                      "MS Outlook is not installed on the System, please install MS Outlook." }, lstRows);
                 Assert.False(File.Exists(PrerequisiteFile));
             }
